@@ -1,0 +1,23 @@
+using System.Runtime.CompilerServices;
+
+using System.Windows.Forms;
+using AxHost=System.Windows.Forms.AxHost;
+
+namespace AxTalreFen
+{
+/// <summary>
+/// Key code and shift state as the control reports them, not converted to Keys.
+/// </summary>
+public class _DVideoRenderEvents_KeyUpEvent 
+{
+    public short keyCode;
+
+    public short shift;
+
+    public _DVideoRenderEvents_KeyUpEvent(short keyCode, short shift)
+    {
+        this.keyCode = keyCode;
+        this.shift = shift;
+    }
+}
+}
