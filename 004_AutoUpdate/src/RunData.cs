@@ -123,7 +123,7 @@ namespace AutoUpdate
 		{
 			get
 			{
-				return "DownLoad\\";
+				return "DownLoad"+System.IO.Path.DirectorySeparatorChar;
 			}
 		}
 		/// <summary>

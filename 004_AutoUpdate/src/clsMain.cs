@@ -48,7 +48,7 @@ namespace  AutoUpdate
 						for (int i = 2; i < args.Length; i++)
 						fileName = fileName+args[i]+" ";
 					}
-					System.Diagnostics.Process.Start(fileName);
+					System.Diagnostics.Process.Start(fileName.Trim());
 				}
 				catch
 				{

@@ -270,7 +270,7 @@ namespace AutoUpdate
 			fileName=RunData.pDownPath+fileName;
 			RunData.ShowLabel(labPrompt,"正在解压文件,请稍候...");
 			System.Diagnostics.Process myProcess=new System.Diagnostics.Process();
-			myProcess.StartInfo.FileName=RunData.pDownPath+"RAR.EXE";
+			myProcess.StartInfo.FileName=System.IO.Path.GetFullPath(RunData.pDownPath+"rar.exe");
 			string strOutput;
 			myProcess.StartInfo.Arguments="x -ad \""+fileName.Replace("\"","")+"\" "+strPath+" -y";
 			myProcess.StartInfo.UseShellExecute=false;
@@ -309,7 +309,7 @@ namespace AutoUpdate
 			int first,second;
 			for(i=0;i<files.Length;i++)
 			{
-				pos=files[i].LastIndexOf("\\")+1;
+				pos=files[i].LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1;
 				shortName=files[i].ToString().Substring(pos);
 				destFile=RunData.pRunPath+"\\"+shortName;
 				if(System.IO.File.Exists(destFile))
@@ -340,10 +340,10 @@ namespace AutoUpdate
 			try
 			{
 				delDir="";
-				first=strSrcDir.IndexOf("\\",0);
+				first=strSrcDir.IndexOf(System.IO.Path.DirectorySeparatorChar,0);
 				if(first==-1)
 					return true;
-				second=strSrcDir.IndexOf("\\",first+1);
+				second=strSrcDir.IndexOf(System.IO.Path.DirectorySeparatorChar,first+1);
 				if(second==-1)
 					delDir=strSrcDir;
 				else

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TorreRel.Tests
+{
+	/// <summary>Paths of the checkout the tests run from.</summary>
+	public static class Repo
+	{
+		public static readonly string Root = FindRoot();
+		public static string Build => Path.Combine(Root, "build");
+
+		static string FindRoot()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (dir != null && !File.Exists(Path.Combine(dir, "TorreRel.slnx")))
+				dir = Path.GetDirectoryName(dir);
+			return dir;
+		}
+
+		public static string TempDir(string name)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "torrerel-tests", name + "-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+	}
+
+	/// <summary>
+	/// The server stand-in (stubs/server/server.py) on a free port, with its own download folder,
+	/// set as the proxy of every WebRequest in this process.
+	/// </summary>
+	public sealed class StandInServer : IDisposable
+	{
+		readonly Process process;
+		public readonly int Port;
+		public readonly string Files;
+
+		public StandInServer(params string[] extraArgs)
+		{
+			Files = Repo.TempDir("files");
+			var psi = new ProcessStartInfo("python3")
+			{
+				Arguments = "\"" + Path.Combine(Repo.Root, "stubs", "server", "server.py") + "\" --port 0 --files \"" + Files +
+					"\" --rar \"" + Path.Combine(Repo.Build, "rar.exe") + "\" " + string.Join(" ", extraArgs),
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+				RedirectStandardError = true,
+			};
+			process = Process.Start(psi);
+			process.ErrorDataReceived += (s, e) => { };
+			process.BeginErrorReadLine();
+			string line = process.StandardOutput.ReadLine();
+			Assert.True(line != null && line.StartsWith("PORT "), "server did not start: " + line);
+			Port = int.Parse(line.Substring(5));
+			UseAsProxy();
+		}
+
+		public void UseAsProxy()
+		{
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + Port + "/");
+		}
+
+		/// <summary>Puts a file into the folder the server packs as &lt;archive&gt;.rar.</summary>
+		public void AddToArchive(string archive, string name, string text)
+		{
+			string dir = Path.Combine(Files, archive);
+			Directory.CreateDirectory(dir);
+			File.WriteAllText(Path.Combine(dir, name), text);
+		}
+
+		/// <summary>
+		/// Runs a program of build/ (copied with its DLLs into appDir) under Mono as its start
+		/// script does, through this server, and waits for it to end; false when it did not end
+		/// in time (it is then killed).
+		/// </summary>
+		public bool RunProgram(string appDir, string exe, string args, string workDir, int seconds = 60)
+		{
+			foreach (string f in Directory.GetFiles(Repo.Build))
+				if (f.EndsWith(".exe") || f.EndsWith(".dll") || f.EndsWith(".config") || f.EndsWith(".so"))
+					File.Copy(f, Path.Combine(appDir, Path.GetFileName(f)), true);
+			var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(appDir, exe) + "\" " + args)
+			{
+				UseShellExecute = false,
+				WorkingDirectory = workDir,
+			};
+			psi.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + Port + "/";
+			psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+			using (var p = Process.Start(psi))
+			{
+				if (p.WaitForExit(seconds * 1000)) return true;
+				p.Kill();
+				return false;
+			}
+		}
+
+		public void Dispose()
+		{
+			try { process.Kill(); } catch { }
+			process.Dispose();
+		}
+	}
+
+	/// <summary>
+	/// Runs UI code while a timer answers every message box it raises, so that none blocks the
+	/// run; the boxes' captions and texts are kept for the test to check.
+	/// </summary>
+	public static class Dialogs
+	{
+		static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+			.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+
+		public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK)
+		{
+			var seen = new List<string>();
+			var timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form f in new List<Form>(OpenForms()))
+				{
+					if (f.GetType().DeclaringType != typeof(MessageBox)) continue;
+					seen.Add(f.Text + ": " + MessageText.GetValue(f));
+					f.DialogResult = answer;
+					f.Close();
+				}
+			};
+			timer.Start();
+			try { action(); }
+			finally { timer.Stop(); timer.Dispose(); }
+			return seen;
+		}
+
+		static IEnumerable<Form> OpenForms()
+		{
+			foreach (Form f in Application.OpenForms) yield return f;
+		}
+	}
+}
