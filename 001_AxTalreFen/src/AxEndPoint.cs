@@ -1,4 +1,10 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.ComponentModel;
+
 using System.Windows.Forms;
+using AxHost=ActiveXStandIn.AxHost;
 
 namespace AxTalreFen
 {
@@ -29,4 +35,492 @@ namespace AxTalreFen
 	public delegate void _DEndPointEvents_OnVideoStartEventHandler(object sender, AxTalreFen._DEndPointEvents_OnVideoStartEvent e);
 
 	public delegate void _DEndPointEvents_OnVideoStopEventHandler(object sender, AxTalreFen._DEndPointEvents_OnVideoStopEvent e);
+
+/// <summary>
+/// Windows Forms wrapper for the VoIP end point control; this class id must match the one passed to the
+/// base constructor.
+/// </summary>
+[ClsidAttribute("{a9efe45f-8bb5-46ff-b62f-5284922463de}")]
+[DesignTimeVisible(true)]
+[DefaultEvent("OnAnswerCall")]
+public class AxEndPoint : AxHost
+{
+    /// <summary>
+    /// Stays null until AttachInterfaces succeeds; every member throws while it is null.
+    /// </summary>
+    private TalreFen._DEndPoint ocx = null;
+
+    private AxEndPointEventMulticaster eventMulticaster = null;
+
+    private AxHost.ConnectionPointCookie cookie;
+
+    private EventHandler f = null;
+    private EventHandler g = null;
+    private _DEndPointEvents_OnConnectionClearedEventHandler h = null;
+    private EventHandler i = null;
+    private _DEndPointEvents_OnReceiveUserInputEventHandler j = null;
+    private _DEndPointEvents_OnAudioStartEventHandler k = null;
+    private _DEndPointEvents_OnAudioStopEventHandler l = null;
+    private _DEndPointEvents_OnVideoStartEventHandler m = null;
+    private _DEndPointEvents_OnVideoStopEventHandler n = null;
+    private _DEndPointEvents_OnUseGatekeeperEventHandler o = null;
+    private _DEndPointEvents_OnReceiveNonStandardMsgEventHandler p = null;
+
+    public AxEndPoint() : base("a9efe45f-8bb5-46ff-b62f-5284922463de")
+    {
+    }
+
+    /// <summary>
+    /// Must be called once before the end point listens or calls.
+    /// </summary>
+    public virtual bool Initialize()
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("Initialize", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.Initialize();
+    }                                               
+
+    /// <summary>
+    /// Ports above 32767 are passed as their wrapped negative short value.
+    /// </summary>
+    public virtual bool StartListen(string iP, short port)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("StartListen", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.StartListen(iP, port);
+    }                                               
+
+    public virtual bool Authorise(string code)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("Authorise", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.Authorise(code);
+    }                                               
+
+    /// <summary>
+    /// The reason is reported back in OnConnectionCleared.
+    /// </summary>
+    public virtual bool HangUp(TalreFen.VISCallEndReason reason, int sync)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("HangUp", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.HangUp(reason, sync);
+    }                                               
+
+    public virtual bool AnswerCall()
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("AnswerCall", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.AnswerCall();
+    }                                               
+
+    public virtual int AudioSignalLevel(int outgoing)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("AudioSignalLevel", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.AudioSignalLevel(outgoing);
+    }                                               
+
+    public virtual bool StartSendAudio()
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("StartSendAudio", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.StartSendAudio();
+    }                                               
+
+    public virtual bool StopSendAudio()
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("StopSendAudio", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.StopSendAudio();
+    }                                               
+
+    public virtual bool StartSendVideo()
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("StartSendVideo", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.StartSendVideo();
+    }                                               
+
+    public virtual bool StopSendVideo()
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("StopSendVideo", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.StopSendVideo();
+    }                                               
+
+    public virtual string AudioCodecName(int index)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("AudioCodecName", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.AudioCodecName(index);
+    }                                               
+
+    public virtual bool UnuseGatekeeper()
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("UnuseGatekeeper", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.UnuseGatekeeper();
+    }                                               
+
+    /// <summary>
+    /// Registration is reported in OnUseGatekeeper.
+    /// </summary>
+    public virtual bool UseGatekeeper(string host, string password)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("UseGatekeeper", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.UseGatekeeper(host, password);
+    }                                               
+
+    /// <summary>
+    /// Ringing is reported in OnWaitForAnswer, the answer in OnConnectionEstablished.
+    /// </summary>
+    public virtual bool MakeCall(string address)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("MakeCall", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.MakeCall(address);
+    }                                               
+
+    public virtual bool SendUserInput(string value, TalreFen.VISSendUserInputModes mode)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("SendUserInput", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.SendUserInput(value, mode);
+    }                                               
+
+    public virtual bool SaveConfigString(string key, string name, string value)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("SaveConfigString", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.SaveConfigString(key, name, value);
+    }                                               
+
+    public virtual bool SaveConfigInteger(string key, string name, int value)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("SaveConfigInteger", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.SaveConfigInteger(key, name, value);
+    }                                               
+
+    public virtual string LoadConfigString(string key, string name, string def)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("LoadConfigString", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.LoadConfigString(key, name, def);
+    }                                               
+
+    public virtual int LoadConfigInteger(string key, string name, int def)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("LoadConfigInteger", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.LoadConfigInteger(key, name, def);
+    }                                               
+
+    public virtual bool SendNonStandardMsg(string value)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("SendNonStandardMsg", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.SendNonStandardMsg(value);
+    }                                               
+
+    public virtual int get_VideoHold(int outgoing)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("get_VideoHold", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.get_VideoHold(outgoing);
+    }                                               
+
+    public virtual void set_VideoHold(int outgoing, int p1)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("set_VideoHold", AxHost.ActiveXInvokeKind.MethodInvoke);
+        ocx.set_VideoHold(outgoing, p1);
+    }                                               
+
+    public virtual int get_AudioCodecEnable(int index)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("get_AudioCodecEnable", AxHost.ActiveXInvokeKind.MethodInvoke);
+        return ocx.get_AudioCodecEnable(index);
+    }                                               
+
+    public virtual void set_AudioCodecEnable(int index, int p1)
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("set_AudioCodecEnable", AxHost.ActiveXInvokeKind.MethodInvoke);
+        ocx.set_AudioCodecEnable(index, p1);
+    }                                               
+
+    public virtual void AboutBox()
+    {
+        if (ocx == null) 
+            throw new AxHost.InvalidActiveXStateException("AboutBox", AxHost.ActiveXInvokeKind.MethodInvoke);
+        ocx.AboutBox();
+    }                                               
+
+    public event EventHandler OnAnswerCall
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            f += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            f -= value;
+        }
+    }
+
+    public event EventHandler OnWaitForAnswer
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            g += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            g -= value;
+        }
+    }
+
+    public event _DEndPointEvents_OnConnectionClearedEventHandler OnConnectionCleared
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            h += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            h -= value;
+        }
+    }
+
+    public event EventHandler OnConnectionEstablished
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            i += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            i -= value;
+        }
+    }
+
+    public event _DEndPointEvents_OnReceiveUserInputEventHandler OnReceiveUserInput
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            j += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            j -= value;
+        }
+    }
+
+    public event _DEndPointEvents_OnAudioStartEventHandler OnAudioStart
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            k += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            k -= value;
+        }
+    }
+
+    public event _DEndPointEvents_OnAudioStopEventHandler OnAudioStop
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            l += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            l -= value;
+        }
+    }
+
+    public event _DEndPointEvents_OnVideoStartEventHandler OnVideoStart
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            m += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            m -= value;
+        }
+    }
+
+    public event _DEndPointEvents_OnVideoStopEventHandler OnVideoStop
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            n += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            n -= value;
+        }
+    }
+
+    public event _DEndPointEvents_OnUseGatekeeperEventHandler OnUseGatekeeper
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            o += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            o -= value;
+        }
+    }
+
+    public event _DEndPointEvents_OnReceiveNonStandardMsgEventHandler OnReceiveNonStandardMsg
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            p += value;
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            p -= value;
+        }
+    }
+
+    /// <summary>
+    /// Failures are swallowed, leaving the control with no event connection.
+    /// </summary>
+    protected override void CreateSink()
+    {
+        try 
+        {
+            eventMulticaster = new AxEndPointEventMulticaster(this);
+            cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(TalreFen._DEndPointEvents));
+        }
+        catch (Exception ) 
+        {
+        }
+    }
+
+    /// <summary>
+    /// If CreateSink failed, cookie is null and the resulting exception is swallowed.
+    /// </summary>
+    protected override void DetachSink()
+    {
+        try 
+        {
+            cookie.Disconnect();
+        }
+        catch (Exception ) 
+        {
+        }
+    }
+
+    /// <summary>
+    /// If the cast fails, ocx stays null and every member then throws.
+    /// </summary>
+    protected override void AttachInterfaces()
+    {
+        try 
+        {
+            ocx = (TalreFen._DEndPoint) GetOcx();
+        }
+        catch (Exception ) 
+        {
+        }
+    }
+
+    internal void RaiseOnOnAnswerCall(object sender, EventArgs e)
+    {
+        if (f != null) 
+            f(sender, e);
+    }
+
+    internal void RaiseOnOnWaitForAnswer(object sender, EventArgs e)
+    {
+        if (g != null) 
+            g(sender, e);
+    }
+
+    internal void RaiseOnOnConnectionCleared(object sender, _DEndPointEvents_OnConnectionClearedEvent e)
+    {
+        if (h != null) 
+            h(sender, e);
+    }
+
+    internal void RaiseOnOnConnectionEstablished(object sender, EventArgs e)
+    {
+        if (i != null) 
+            i(sender, e);
+    }
+
+    internal void RaiseOnOnReceiveUserInput(object sender, _DEndPointEvents_OnReceiveUserInputEvent e)
+    {
+        if (j != null) 
+            j(sender, e);
+    }
+
+    internal void RaiseOnOnAudioStart(object sender, _DEndPointEvents_OnAudioStartEvent e)
+    {
+        if (k != null) 
+            k(sender, e);
+    }
+
+    internal void RaiseOnOnAudioStop(object sender, _DEndPointEvents_OnAudioStopEvent e)
+    {
+        if (l != null) 
+            l(sender, e);
+    }
+
+    internal void RaiseOnOnVideoStart(object sender, _DEndPointEvents_OnVideoStartEvent e)
+    {
+        if (m != null) 
+            m(sender, e);
+    }
+
+    internal void RaiseOnOnVideoStop(object sender, _DEndPointEvents_OnVideoStopEvent e)
+    {
+        if (n != null) 
+            n(sender, e);
+    }
+
+    internal void RaiseOnOnUseGatekeeper(object sender, _DEndPointEvents_OnUseGatekeeperEvent e)
+    {
+        if (o != null) 
+            o(sender, e);
+    }
+
+    internal void RaiseOnOnReceiveNonStandardMsg(object sender, _DEndPointEvents_OnReceiveNonStandardMsgEvent e)
+    {
+        if (p != null) 
+            p(sender, e);
+    }
+}
 }

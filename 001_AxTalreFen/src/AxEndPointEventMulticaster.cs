@@ -39,6 +39,93 @@ namespace AxTalreFen
     }
 
     /// <summary>
+    /// The call's length in seconds and why it ended.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Ansi), ComVisible(true)]
+    public class _DEndPointEvents_OnConnectionClearedEvent
+    {
+        public int duration;
+        public VISCallEndReason reason;
+
+        public _DEndPointEvents_OnConnectionClearedEvent(int duration, VISCallEndReason reason)
+        {
+            this.duration = duration;
+            this.reason = reason;
+        }
+    }
+
+    /// <summary>
+    /// The registration result and the gatekeeper it concerns.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Ansi), ComVisible(true)]
+    public class _DEndPointEvents_OnUseGatekeeperEvent
+    {
+        public VISUseGKResult result;
+        public string gKName;
+
+        public _DEndPointEvents_OnUseGatekeeperEvent(VISUseGKResult result, string gKName)
+        {
+            this.result = result;
+            this.gKName = gKName;
+        }
+    }
+
+    /// <summary>
+    /// outgoing is the raw direction flag; codecName names the codec in use.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Ansi), ComVisible(true)]
+    public class _DEndPointEvents_OnAudioStartEvent
+    {
+        public int outgoing;
+        public string codecName;
+
+        public _DEndPointEvents_OnAudioStartEvent(int outgoing, string codecName)
+        {
+            this.outgoing = outgoing;
+            this.codecName = codecName;
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Ansi), ComVisible(true)]
+    public class _DEndPointEvents_OnAudioStopEvent
+    {
+        public int outgoing;
+        public string codecName;
+
+        public _DEndPointEvents_OnAudioStopEvent(int outgoing, string codecName)
+        {
+            this.outgoing = outgoing;
+            this.codecName = codecName;
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Ansi), ComVisible(true)]
+    public class _DEndPointEvents_OnVideoStartEvent
+    {
+        public int outgoing;
+        public string codecName;
+
+        public _DEndPointEvents_OnVideoStartEvent(int outgoing, string codecName)
+        {
+            this.outgoing = outgoing;
+            this.codecName = codecName;
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Ansi), ComVisible(true)]
+    public class _DEndPointEvents_OnVideoStopEvent
+    {
+        public int outgoing;
+        public string codecName;
+
+        public _DEndPointEvents_OnVideoStopEvent(int outgoing, string codecName)
+        {
+            this.outgoing = outgoing;
+            this.codecName = codecName;
+        }
+    }
+
+    /// <summary>
     /// Sink the COM control calls for each endpoint event. Each method wraps its parameters in an
     /// argument object and hands them, unchanged, to the matching Raise method on parent.
     /// </summary>

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 
 using System.Windows.Forms;
-using AxHost=System.Windows.Forms.AxHost;
+using AxHost=ActiveXStandIn.AxHost;
 namespace AxTalreFen
 {
 /// <summary>

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 
 using System.Windows.Forms;
-using AxHost=System.Windows.Forms.AxHost;
+using AxHost=ActiveXStandIn.AxHost;
 namespace AxTalreFen
 {
 

@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 
 using System.Windows.Forms;
-using AxHost=System.Windows.Forms.AxHost;
+using AxHost=ActiveXStandIn.AxHost;
 
 namespace AxTalreFen
 {

@@ -96,5 +96,16 @@ namespace TalreFen
         /// </summary>
         [DispId(-552), PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void AboutBox();
+        public virtual extern event _DEndPointEvents_OnAnswerCallEventHandler OnAnswerCall;
+        public virtual extern event _DEndPointEvents_OnWaitForAnswerEventHandler OnWaitForAnswer;
+        public virtual extern event _DEndPointEvents_OnConnectionClearedEventHandler OnConnectionCleared;
+        public virtual extern event _DEndPointEvents_OnConnectionEstablishedEventHandler OnConnectionEstablished;
+        public virtual extern event _DEndPointEvents_OnReceiveUserInputEventHandler OnReceiveUserInput;
+        public virtual extern event _DEndPointEvents_OnAudioStartEventHandler OnAudioStart;
+        public virtual extern event _DEndPointEvents_OnAudioStopEventHandler OnAudioStop;
+        public virtual extern event _DEndPointEvents_OnVideoStartEventHandler OnVideoStart;
+        public virtual extern event _DEndPointEvents_OnVideoStopEventHandler OnVideoStop;
+        public virtual extern event _DEndPointEvents_OnUseGatekeeperEventHandler OnUseGatekeeper;
+        public virtual extern event _DEndPointEvents_OnReceiveNonStandardMsgEventHandler OnReceiveNonStandardMsg;
     }
 }

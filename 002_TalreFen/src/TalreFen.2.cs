@@ -86,6 +86,30 @@ namespace TalreFen
 	public interface _DVideoGrabber
 	{
 		/// <summary>
+		/// Properties: DispIds 1 to 10, below the methods.
+		/// </summary>
+		[DispId(1)]
+		int Device { get; set; }
+		[DispId(2)]
+		int DeviceCount { get; set; }
+		[DispId(3)]
+		VISVideoFormat Format { get; set; }
+		[DispId(4)]
+		int Handle { get; set; }
+		[DispId(5)]
+		bool Running { get; set; }
+		[DispId(6)]
+		bool FlipX { get; set; }
+		[DispId(7)]
+		bool FlipY { get; set; }
+		[DispId(8)]
+		int FPS { get; set; }
+		[DispId(9)]
+		int Target { get; set; }
+		[DispId(10)]
+		bool UseDirectShow { get; set; }
+
+		/// <summary>
 		/// DispIds here start at 11, not 1, because dispatch depends only on the ids the component
 		/// publishes, not on declaration order.
 		/// </summary>
@@ -113,6 +137,34 @@ namespace TalreFen
 	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	public interface _DVideoRender
 	{
+		/// <summary>
+		/// Stock properties (negative DispIds) and the control's own, DispIds 1 to 8.
+		/// </summary>
+		[DispId(-520)]
+		short Appearance { get; set; }
+		[DispId(-501)]
+		uint BackColor { get; set; }
+		[DispId(-504)]
+		short BorderStyle { get; set; }
+		[DispId(-515)]
+		int hWnd { get; set; }
+		[DispId(1)]
+		int Handle { get; set; }
+		[DispId(2)]
+		bool Running { get; set; }
+		[DispId(3)]
+		stdole.StdPicture BackPicture { [return: MarshalAs(UnmanagedType.Interface)] get; [param: MarshalAs(UnmanagedType.Interface)] set; }
+		[DispId(4)]
+		bool Freeze { get; set; }
+		[DispId(5)]
+		bool FlipX { get; set; }
+		[DispId(6)]
+		bool FlipY { get; set; }
+		[DispId(7)]
+		int VideoWidth { get; set; }
+		[DispId(8)]
+		int VideoHeight { get; set; }
+
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(9)]
 		bool SaveCurrentFrameToFile([In, MarshalAs(UnmanagedType.BStr)] string FileName);
@@ -195,7 +247,6 @@ namespace TalreFen
 	//
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnAnswerCallEventHandler();
 
 	/// <summary>
@@ -203,54 +254,42 @@ namespace TalreFen
 	/// forward the call to subscribers.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnAudioStartEventHandler(int outgoing, [In, MarshalAs(UnmanagedType.BStr)] string CodecName);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnAudioStopEventHandler(int outgoing, [In, MarshalAs(UnmanagedType.BStr)] string CodecName);
 
 	/// <summary>
 	/// duration is passed as a plain int, and the unit it uses is not fixed by these declarations.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnConnectionClearedEventHandler(int duration, [In] VISCallEndReason reason);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnConnectionEstablishedEventHandler();
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnReceiveNonStandardMsgEventHandler([In, MarshalAs(UnmanagedType.BStr)] string value);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnReceiveUserInputEventHandler([In, MarshalAs(UnmanagedType.BStr)] string value);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnUseGatekeeperEventHandler(VISUseGKResult result, [In, MarshalAs(UnmanagedType.BStr)] string GKName);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnVideoStartEventHandler(int outgoing, [In, MarshalAs(UnmanagedType.BStr)] string CodecName);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnVideoStopEventHandler(int outgoing, [In, MarshalAs(UnmanagedType.BStr)] string CodecName);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DEndPointEvents_OnWaitForAnswerEventHandler();
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DVideoRenderEvents_ClickEventHandler();
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DVideoRenderEvents_DblClickEventHandler();
 
 	/// <summary>
@@ -258,15 +297,12 @@ namespace TalreFen
 	/// the control.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DVideoRenderEvents_KeyDownEventHandler(ref short KeyCode, short Shift);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DVideoRenderEvents_KeyPressEventHandler(ref short KeyAscii);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DVideoRenderEvents_KeyUpEventHandler(ref short KeyCode, short Shift);
 
 	/// <summary>
@@ -274,18 +310,14 @@ namespace TalreFen
 	/// signatures stay identical.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DVideoRenderEvents_MouseDownEventHandler([In] short Button, [In] short Shift, [In, ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [In, ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DVideoRenderEvents_MouseMoveEventHandler([In] short Button, [In] short Shift, [In, ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [In, ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DVideoRenderEvents_MouseUpEventHandler([In] short Button, [In] short Shift, [In, ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [In, ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _DVideoRenderEvents_OnVideoSizeChangeEventHandler(int width, int height);
 }

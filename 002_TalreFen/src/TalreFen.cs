@@ -702,6 +702,9 @@ namespace TalreFen
 	[ComImport, ComSourceInterfaces("TalreFen._DAudioPlayerEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), Guid("07364630-AF0A-44CD-994F-2AB7C697DFFF")]
 	public class AudioPlayerClass : TalreFen._DAudioPlayer, AudioPlayer, _DAudioPlayerEvents_Event
 	{
+		[DispId(1)]
+		public virtual extern int Volume { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+
 		/// <summary>
 		/// PreserveSig makes the bool the native method's own return value, so Start reports its
 		/// outcome through the result rather than through a translated exception.
@@ -725,6 +728,7 @@ namespace TalreFen
 		[DispId(11)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public extern virtual string DeviceName(int index);
+		public virtual extern event _DAudioPlayerEvents_OnVolumeChangeEventHandler OnVolumeChange;
 	}
 
 	/// <summary>
@@ -734,6 +738,9 @@ namespace TalreFen
 	[ComImport, Guid("5AAA0900-C14E-4115-874D-6B1170C0CA1B"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("TalreFen._DAudioRecorderEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
 	public class AudioRecorderClass : TalreFen._DAudioRecorder, AudioRecorder, _DAudioRecorderEvents_Event
 	{
+		[DispId(1)]
+		public virtual extern int Volume { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+
 		/// <summary>
 		/// As with the player, the bool is the native return value, not a translated HRESULT.
 		/// </summary>
@@ -753,5 +760,6 @@ namespace TalreFen
 		[DispId(11)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public extern virtual string DeviceName(int index);
+		public virtual extern event _DAudioRecorderEvents_OnVolumeChangeEventHandler OnVolumeChange;
 	}
 }

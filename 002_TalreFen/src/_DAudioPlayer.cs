@@ -11,6 +11,11 @@ namespace TalreFen
     public interface _DAudioPlayer
     {
         /// <summary>
+        /// Volume 0..100; a change raises OnVolumeChange.
+        /// </summary>
+        [DispId(1)]
+        int Volume { get; set; }
+        /// <summary>
         /// Failure comes back as false because PreserveSig is set.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(9), PreserveSig]

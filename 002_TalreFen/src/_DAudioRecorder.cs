@@ -11,6 +11,11 @@ namespace TalreFen
     public interface _DAudioRecorder
     {
         /// <summary>
+        /// Volume 0..100; a change raises OnVolumeChange.
+        /// </summary>
+        [DispId(1)]
+        int Volume { get; set; }
+        /// <summary>
         /// Failure comes back as false because PreserveSig is set.
         /// </summary>
         [DispId(9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), PreserveSig]

@@ -108,6 +108,22 @@ namespace TorreRel.Tests
 		}
 	}
 
+	public static class Pump
+	{
+		/// <summary>Runs the message loop until the condition holds; false when it did not in time.</summary>
+		public static bool Until(Func<bool> condition, int seconds = 10)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (!condition())
+			{
+				if (DateTime.Now > end) return false;
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			return true;
+		}
+	}
+
 	/// <summary>
 	/// Runs UI code while a timer answers every message box it raises, so that none blocks the
 	/// run; the boxes' captions and texts are kept for the test to check.
