@@ -4,4 +4,5 @@ set -e
 cd "$(dirname "$0")"
 . stubs/display.sh
 dotnet build TorreRel.slnx
-dotnet test tests/TorreRel.Tests --no-build "$@"
+# The programs run with MONO_IOMAP=all and a UTF-8 locale, as their start command sets.
+MONO_IOMAP=all LANG=${LANG:-C.UTF-8} dotnet test tests/TorreRel.Tests --no-build "$@"

@@ -26,7 +26,7 @@ namespace TorreRel
 		public static int EM_LINESCROLL = 0x00B6;
 		public static int WM_NCLBUTTONDOWN = 0x00A1; 
 
-		public static USBPhoneList USBPhone = null;
+		public static USBPhoneList USBPhone = USBPhoneList.None;
 		public static Mutex mutex = null;
 		public RunData()
 		{
@@ -423,7 +423,7 @@ namespace TorreRel
             if (pwd == null) return "";
             if (pwd == "") return pwd;
 
-            Encoding ascii = Encoding.Default;
+            Encoding ascii = Encoding.GetEncoding(28591);
             Byte[] encodedBytes = new Byte[49];
             encodedBytes = ascii.GetBytes(pwd);
 
@@ -482,7 +482,7 @@ namespace TorreRel
 
             }
 
-            Encoding ascii = Encoding.Default;
+            Encoding ascii = Encoding.GetEncoding(28591);
             returnStr = ascii.GetString(encryptedBytes);
             return returnStr;
         }
@@ -665,6 +665,7 @@ namespace TorreRel
 				Encoding encode = System.Text.Encoding.Default;
 				StreamReader sd = new StreamReader(stream,encode);
 				String strRet = sd.ReadToEnd();
+				webResponse.Close();
 				WriteFile(strRet);
 				return strRet;
 			}
@@ -2622,7 +2623,7 @@ namespace TorreRel
 		}
 		public static VISSendUserInputModes pSendUserInputModes
 		{
-			get{return VISSendUserInputModes.sdmAlphanumeric;	}
+			get{return VISSendUserInputModes.SUI_H245String;	}
 		}
 		public static string pPublicLink
 		{

@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using Microsoft.VisualBasic;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic.Devices;
-using dotnetCHARTING;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Resources;
 using System.Drawing.Imaging;

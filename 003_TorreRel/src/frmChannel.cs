@@ -1168,7 +1168,7 @@ namespace TorreRel
 
             frmWait frmWait;
             //00007	系统正在工作,请稍等!
-            frmWait = new frmWait("frmMain.Wait1");
+            frmWait = new frmWait(InfoLang.GetResData("frmMain.Wait1"));
             frmWait.Show();
             Application.DoEvents();
 
@@ -1591,7 +1591,7 @@ namespace TorreRel
             {
                 frmWait frmWait;
                 //00007	系统正在工作,请稍等!
-                frmWait = new frmWait("frmMain.Wait1");
+                frmWait = new frmWait(InfoLang.GetResData("frmMain.Wait1"));
                 frmWait.Show();
                 Application.DoEvents();
 
@@ -1622,7 +1622,7 @@ namespace TorreRel
             {
                 frmWait frmWait;
                 //00007	系统正在工作,请稍等!
-                frmWait = new frmWait("frmMain.Wait1");
+                frmWait = new frmWait(InfoLang.GetResData("frmMain.Wait1"));
                 frmWait.Show();
                 Application.DoEvents();
 

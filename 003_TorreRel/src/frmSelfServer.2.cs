@@ -14,7 +14,6 @@ namespace TorreRel {
   using System.Runtime.Serialization.Formatters.Binary;
   using System.Runtime.Remoting.Messaging;
   using System.Security.Cryptography;
-  using AxShockwaveFlashObjects;
 
   public partial class frmSelfServer: System.Windows.Forms.Form {
     /// <summary>

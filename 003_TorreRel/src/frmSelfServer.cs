@@ -779,7 +779,7 @@ namespace TorreRel
 			int nStrLenth=this.txtNewPwd1.Text.Trim().Length;
             if (nStrLenth < 8 || nStrLenth > 12)
             {
-                RunData.ShowMsg(InfoLang.GetResData("密码长度只能是在至少8至12个字符之间."));
+                RunData.ShowMsg("密码长度只能是在至少8至12个字符之间.");
                 return;
             }
             frmWait frmwait = new frmWait(InfoLang.GetResData("frmSelfServer.Show25.Text"));

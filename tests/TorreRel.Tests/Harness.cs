@@ -65,7 +65,14 @@ namespace TorreRel.Tests
 
 		public void UseAsProxy()
 		{
-			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + Port + "/");
+			UseProxy(Port);
+		}
+
+		/// <summary>Sends this process's web requests through 127.0.0.1:port, as http_proxy does for a program.</summary>
+		public static void UseProxy(int port)
+		{
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port + "/");
+			Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port + "/");
 		}
 
 		/// <summary>Puts a file into the folder the server packs as &lt;archive&gt;.rar.</summary>
@@ -110,6 +117,14 @@ namespace TorreRel.Tests
 
 	public static class Pump
 	{
+		/// <summary>A private field of a window or class, as the program's own code sees it.</summary>
+		public static T Field<T>(object owner, string name)
+		{
+			var type = owner as Type ?? owner.GetType();
+			var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+			return (T)field.GetValue(owner is Type ? null : owner);
+		}
+
 		/// <summary>Runs the message loop until the condition holds; false when it did not in time.</summary>
 		public static bool Until(Func<bool> condition, int seconds = 10)
 		{
@@ -133,15 +148,30 @@ namespace TorreRel.Tests
 		static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
 			.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 
-		public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK)
+		/// <summary>
+		/// Runs action; each message box is answered with answer, and every other open window is
+		/// handed to onForm (at each tick, so onForm acts on the window's state).
+		/// </summary>
+		public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK, Action<Form> onForm = null)
 		{
 			var seen = new List<string>();
 			var timer = new Timer { Interval = 100 };
+			bool acting = false;
 			timer.Tick += (s, e) =>
 			{
 				foreach (Form f in new List<Form>(OpenForms()))
 				{
-					if (f.GetType().DeclaringType != typeof(MessageBox)) continue;
+					if (f.GetType().DeclaringType != typeof(MessageBox))
+					{
+						// Run from the message loop, not inside this tick: what onForm does may open a
+						// message box, and the timer ticks on only once this handler has returned.
+						if (onForm != null && f.Visible && !acting)
+						{
+							acting = true;
+							f.BeginInvoke(new Action(() => { try { onForm(f); } finally { acting = false; } }));
+						}
+						continue;
+					}
 					seen.Add(f.Text + ": " + MessageText.GetValue(f));
 					f.DialogResult = answer;
 					f.Close();
