@@ -1047,6 +1047,7 @@ namespace TorreRel
 					}
 					if(pFrmMain.pIsRegister && pFrmMain.pNetConnected)
 					{
+						pFrmMain.ShowAmount();
 					}
 					return pUserAmount;
 				}

@@ -280,6 +280,7 @@ namespace TorreRel
 
 		private void frmSelfServer_Closed(object sender, System.EventArgs e)
 		{
+			RunData.pFrmSelfServer = null;
 		}
 
 		private void frmSelfServer_Paint(object sender, System.Windows.Forms.PaintEventArgs e)

@@ -13,6 +13,12 @@ Served here:
   /rar.exe          the RAR.EXE stand-in (--rar)
   /<name>.rar       the folder <files>/<name>/ packed on each request as zip data under the .rar name
                     (also under //advert//<name>.rar, as the advert download asks for it)
+  /photo/<name>     the services' pictures (photo/)
+  Public.Link       the service endpoints: each request names its endpoint by &wz_OperateMethod=<N>
+                    (the number elrinix3.ini gives the endpoint's *.Url template) and carries the
+                    user's password wrapped in the request codes (protocol.md §3.3), which must match
+                    the stored password, else the answer is 403. The endpoints work on the data file's
+                    users and channels, kept in memory.
 
 Text goes out in the encoding the client decodes with (--encoding, utf-8 for a UTF-8 locale), with
 CRLF line ends.
@@ -36,6 +42,36 @@ HERE = os.path.dirname(os.path.abspath(__file__))
 INI_FILES = ("redvipch3.ini", "infores3.ini", "elrinix3.ini")
 
 
+def int32(v):
+    return (v + 2 ** 31) % 2 ** 32 - 2 ** 31
+
+
+def wrapped_password(user, password, method):
+    """The @password value and wz_add code the client sends for this user, password and method."""
+    last, second = int(user[-1]), int(user[-2])
+    product = int32(len(password) * method)
+    check = int32(int32(abs(int32(int(user) - 91009100)) + int32(product * product)) *
+                  (last * last + second * second + last + second))
+    code = str(check)
+    first, final = int(code[0]), int(code[-1])
+    diff = abs(first - final)
+    pos = abs(diff - len(password))
+    if pos == len(password) - 1:
+        wrapped = str(first * final) + password + str(first + final) + str(diff)
+    else:
+        wrapped = str(first * final) + password[:pos] + str(first + final) + password[pos:] + str(diff)
+    return wrapped, code
+
+
+def answer(code="200", message="OK", rows=()):
+    """A status line code|||message, then one line per row."""
+    return "%s|||%s" % (code, message) + "".join("\r\n" + r for r in rows)
+
+
+def rows_of(records, *fields):
+    return ["|".join(str(r[f]) for f in fields) for r in records]
+
+
 class Service:
     """What the server knows: the seed data (kept in memory), the configuration and the downloads."""
 
@@ -47,6 +83,16 @@ class Service:
         self.lock = threading.Lock()
         with open(data, encoding="utf-8") as f:
             self.data = json.load(f)
+        self.users = {u["number"]: u for u in self.data["users"]}
+        for u in self.users.values():
+            u.setdefault("contacts", [])
+        self.methods, self.photos = {}, {}
+        for line in self.ini("elrinix3.ini").split("\n"):
+            key, _, value = line.strip().partition("=")
+            if key == "Public.Link":
+                self.endpoint = urllib.parse.urlsplit(value).path
+            if value.startswith("&wz_OperateMethod="):
+                self.methods[int(value.split("&")[1].split("=")[1])] = key
 
     def text(self, s):
         return s.replace("\r\n", "\n").replace("\n", "\r\n").encode(self.encoding)
@@ -77,6 +123,31 @@ class Service:
                     out.append("<%s>\n%s\n</%s>" % (key, col["intro"], key))
         return "\n".join(out) + "\n"
 
+    def call(self, query):
+        """(HTTP status, text) of an endpoint request."""
+        q = {k: v[0] for k, v in urllib.parse.parse_qs(query, keep_blank_values=True, encoding="gbk").items()}
+        try:
+            key = self.methods[int(q.get("wz_OperateMethod", ""))]
+            handler = ENDPOINTS[key]
+        except (KeyError, ValueError):
+            return 404, "not found"
+        with self.lock:
+            user = self.users.get(q.get("wz_UserNo"))
+            if user is None or (q.get("wz_Password"), q.get("wz_add")) != \
+                    wrapped_password(user["number"], user["password"], int(q["wz_OperateMethod"])):
+                return 403, "forbidden"
+            return 200, handler(self, user, q)
+
+    def photo(self, name):
+        """A service's picture: one uploaded (E7), or a file of photo/."""
+        if name in self.photos:
+            return self.photos[name]
+        path = os.path.join(HERE, "photo", os.path.basename(name))
+        if os.path.isfile(path):
+            with open(path, "rb") as f:
+                return f.read()
+        return None
+
     def download(self, path):
         """Bytes of a download named by the URL path, or None when there is no such file."""
         name = path.replace("\\", "/").strip("/").split("/")[-1]
@@ -90,6 +161,81 @@ class Service:
             if os.path.isdir(folder):
                 return pack(folder)
         return None
+
+
+# The endpoints, by the elrinix3.ini key of their template; each answers (self, user, query).
+
+def amount(self, user, q):
+    return answer(message="OK\r\n%.2f" % user["balance"])
+
+
+def client_version(self, user, q):
+    user["version"] = q.get("wz_Ver", "")
+    return answer()
+
+
+def linkman(self, user, q):
+    """Mode "" lists the contacts, "0" adds wz_NetworkNumber, "2" removes it."""
+    mode, number, contacts = q.get("wz_Mode", ""), q.get("wz_NetworkNumber", ""), user["contacts"]
+    if mode == "0":
+        if number not in self.users:
+            return answer("201", "该VIP号码不存在.")
+        if number in contacts:
+            return answer("202", "该联系人已经存在.")
+        contacts.append(number)
+    elif mode == "2":
+        if number not in contacts:
+            return answer("201", "该联系人不存在.")
+        contacts.remove(number)
+    return answer(rows=contacts if mode == "" else ())
+
+
+def channel(self, user, q):
+    return answer(rows=rows_of(self.data["channels"], "id", "name", "memo"))
+
+
+def find(records, value):
+    return next((r for r in records if r["id"] == value), None)
+
+
+def channel_columns(self, user, q):
+    ch = find(self.data["channels"], q.get("wz_ChannelId"))
+    if ch is None or not ch["columns"]:
+        return answer("201", "没有栏目.")
+    return answer(rows=["%s|%s" % (ch["id"], r) for r in rows_of(ch["columns"], "id", "name", "memo")])
+
+
+def service_rows(ch, col):
+    return ["%s|%s|%s" % (ch["id"], col["id"], r)
+            for r in rows_of(col["services"], "number", "caption", "presider", "fee", "memo", "photo")]
+
+
+def column_services(self, user, q):
+    ch = find(self.data["channels"], q.get("wz_ChannelId"))
+    col = ch and find(ch["columns"], q.get("wz_ChannelColumnId"))
+    if not col or not col["services"]:
+        return answer("201", "没有节目.")
+    return answer(rows=service_rows(ch, col))
+
+
+def all_services(self, user, q):
+    rows = []
+    for ch in self.data["channels"]:
+        for col in ch["columns"]:
+            rows += ["%s|%s|%s|%s|%s" % (ch["id"], ch["name"], col["id"], col["name"], s.split("|", 2)[2])
+                     for s in service_rows(ch, col)]
+    return answer(rows=rows)
+
+
+ENDPOINTS = {
+    "Amount.Url": amount,
+    "Client.Ver.Url": client_version,
+    "User.Linkman.Url": linkman,
+    "Channel.Url": channel,
+    "ChannelColoumn.Url": channel_columns,
+    "QuestionMaster.Url": column_services,
+    "AllQuestionmaster.Url": all_services,
+}
 
 
 def pack(folder):
@@ -124,6 +270,13 @@ class Handler(BaseHTTPRequestHandler):
     def do_GET(self):
         url = urllib.parse.urlsplit(self.path)
         path = urllib.parse.unquote(url.path)
+        if url.path == self.service.endpoint:
+            code, text = self.service.call(url.query)
+            return self.reply(code, self.service.text(text), "text/plain")
+        if path.startswith("/photo/"):
+            body = self.service.photo(path[len("/photo/"):])
+            if body is not None:
+                return self.reply(200, body, "image/jpeg")
         if "/ini/" in path:
             # After login every request ends in &wz_add=<code>, file names too.
             text = self.service.ini(path.rsplit("/", 1)[-1].split("&", 1)[0])

@@ -125,6 +125,12 @@ namespace TorreRel.Tests
 			return (T)field.GetValue(owner is Type ? null : owner);
 		}
 
+		/// <summary>Calls a private method of a window, as the event its designer wires it to does.</summary>
+		public static object Call(object owner, string name, params object[] args)
+		{
+			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+		}
+
 		/// <summary>Runs the message loop until the condition holds; false when it did not in time.</summary>
 		public static bool Until(Func<bool> condition, int seconds = 10)
 		{
@@ -136,6 +142,36 @@ namespace TorreRel.Tests
 				System.Threading.Thread.Sleep(20);
 			}
 			return true;
+		}
+	}
+
+	/// <summary>The program's state after the start and a login, as clsMain and frmLogin leave it.</summary>
+	public static class Session
+	{
+		public static void LogIn(string number, string password)
+		{
+			RunData.pPassword = null;
+			RunData.pLanguage = Language.Chinese;
+			RunData.GetPublicLink(false);
+			RunData.pRunPath = Repo.TempDir("app");
+			Directory.CreateDirectory(Path.Combine(RunData.pRunPath, "Resources"));
+			RunData.pUserNo = number;
+			RunData.pPassword = password;
+			RunData.pMoblieNo = "VIP" + number;
+			RunData.GetPublicLink(true);
+			RunData.GetSvrVOIP();
+			RunData.GetServerDate();
+			RunData.pAllChannelData = null;
+			RunData.pPerChannelData = null;
+		}
+
+		/// <summary>The main window as clsMain opens it, shown and loaded.</summary>
+		public static frmMain MainWindow()
+		{
+			var main = new frmMain();
+			main.Show();
+			Application.DoEvents();
+			return main;
 		}
 	}
 
@@ -159,7 +195,10 @@ namespace TorreRel.Tests
 			bool acting = false;
 			timer.Tick += (s, e) =>
 			{
-				foreach (Form f in new List<Form>(OpenForms()))
+				// The newest window first: a dialog gets its turn before the window that opened it.
+				var forms = new List<Form>(OpenForms());
+				forms.Reverse();
+				foreach (Form f in forms)
 				{
 					if (f.GetType().DeclaringType != typeof(MessageBox))
 					{
