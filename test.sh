@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 . stubs/display.sh
 dotnet build TorreRel.slnx
 # The programs run with MONO_IOMAP=all and a UTF-8 locale, as their start command sets.
-MONO_IOMAP=all LANG=${LANG:-C.UTF-8} dotnet test tests/TorreRel.Tests --no-build "$@"
+MONO_IOMAP=all LANG=${LANG:-C.UTF-8} PATH="$PWD/stubs/bin:$PATH" dotnet test tests/TorreRel.Tests --no-build "$@"

@@ -17,5 +17,5 @@ if ! (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null; then
 		--rar "$root/build/rar.exe" > "$root/build/server.log" 2>&1 &
 	for i in 1 2 3 4 5 6 7 8 9 10; do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.3; done
 fi
-export http_proxy=http://127.0.0.1:$port/ MONO_IOMAP=all LANG=${LANG:-C.UTF-8}
+export http_proxy=http://127.0.0.1:$port/ MONO_IOMAP=all LANG=${LANG:-C.UTF-8} PATH="$here/bin:$PATH"
 exec mono "$root/build/$program" "$@"

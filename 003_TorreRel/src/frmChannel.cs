@@ -852,6 +852,9 @@ namespace TorreRel
             this.pnlVoChannel.Tag = "1";
             this.pnlApply.Tag = "0";
             this.pnlList.Tag = "0";
+            this.pnlVoChannel.Visible = true;
+            this.pnlApply.Visible = true;
+            this.pnlList.Visible = true;
 
             this.pnlMin.BackgroundImage = RunData.GetImageFromRes("AFormMin");
             // "" means the pointer is not over the button; MouseMove sets "1".
@@ -892,7 +895,7 @@ namespace TorreRel
             if (showType == 4)
             {
                 //00004 关于我们 00034 语音频道
-                this.rchContent.Text = InfoRes.GetChannelOtherSpecial();
+                this.rchContent.Text = InfoRes.GetChannelAboutUS();
                 this.labChannel4.ForeColor = RunData.pSelectColor;
                 this.pLastLabel = this.labChannel4;
             }
@@ -1024,7 +1027,7 @@ namespace TorreRel
 
         private void pnlMin_MouseDown(object sender, MouseEventArgs e)
         {
-            RunData.ShowWindow(this.Handle, 2);
+            this.WindowState = FormWindowState.Minimized;
         }
 
         private void pnlClose_MouseMove(object sender, MouseEventArgs e)

@@ -42,6 +42,7 @@ namespace TorreRel {
       txtBox.Text = "";
     }
     private void lstUserNo_DoubleClick(object sender, System.EventArgs e) {
+      LstDoubleClick(lstUserNo);
     }
 
     /// <summary>
@@ -63,6 +64,9 @@ namespace TorreRel {
 
 
     private void txtSMSNo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) {
+      if (e.KeyChar == '\r') {
+        AddMobile();
+      }
     }
 
     private void AddMobile() {
@@ -83,6 +87,7 @@ namespace TorreRel {
     }
 
     private void lstSMSNo_DoubleClick(object sender, System.EventArgs e) {
+      LstDoubleClick(lstSMSNo);
     }
 
     private void MobileBindButton_Click(object sender, System.EventArgs e) {
@@ -569,7 +574,7 @@ namespace TorreRel {
     }
 
     private void lvwMyChannel_SelectedIndexChanged(object sender, System.EventArgs e) {
-
+      SetMyChannelState();
     }
 
     private void SetMyChannelState() {

@@ -242,40 +242,185 @@ namespace TorreRel
 			base.Dispose(disposing);
 		}
 
+		/// <summary>
+		/// 切换服务栏目:高亮其按钮,显示其子菜单并打开默认页面;短信没有子菜单,直接显示短信页面.
+		/// </summary>
 		private void SetButtonState(ServerItem item)
 		{
+			Panel[] buttons = new Panel[] { pnlSelfSvr, pnlSet, pnlSMS, pnlMeeting, pnlWord };
+			for(int i = 0; i < buttons.Length; i++)
+			{
+				buttons[i].BackgroundImage = RunData.GetImageFromRes((i + 1 == (int)item ? "BMyButton" : "MyButton") + (i + 1).ToString());
+			}
+			pCurrServerItem = item;
+			if(pSubItemPnl != null)
+			{
+				pSubItemPnl.Visible = false;
+			}
+			if(pSubContentPnl != null)
+			{
+				pSubContentPnl.Visible = false;
+			}
+			if(pSubLabel != null)
+			{
+				pSubLabel.ForeColor = pFontColor;
+			}
+			pSubItemPnl = null;
+			pSubContentPnl = null;
+			pSubLabel = null;
+			if(item == ServerItem.SelfServer)
+			{
+				pSubItemPnl = pnlServer;
+			}
+			if(item == ServerItem.PhoneSet)
+			{
+				pSubItemPnl = pnlSetting;
+			}
+			if(item == ServerItem.Meeting)
+			{
+				pSubItemPnl = pnlMeet;
+			}
+			if(item == ServerItem.SMS)
+			{
+				pnlSMSSend.Visible = true;
+				pSubContentPnl = pnlSMSSend;
+			}
+			if(pSubItemPnl != null)
+			{
+				pSubItemPnl.Visible = true;
+			}
+			if(item == ServerItem.SelfServer)
+			{
+				CallSubServerItem(1);
+			}
+			if(item == ServerItem.PhoneSet)
+			{
+				CallSubServerItem(6);
+			}
+			if(item == ServerItem.Meeting)
+			{
+				CallSubServerItem(10);
+			}
 		}
 
 		private void pnlServer1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			CallSubServerItem(1);
 		}
 
 		private void pnlClose_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			if(pnlClose.Tag.ToString() != "")
+			{
+				return;
+			}
+			pnlClose.Tag = "1";
+			pnlClose.BackgroundImage = RunData.GetImageFromRes("BFormClose");
 		}
 
 		private void pnlClose_MouseLeave(object sender, System.EventArgs e)
 		{
+			pnlClose.BackgroundImage = RunData.GetImageFromRes("AFormClose");
+			pnlClose.Tag = "";
 		}
 
 		private void pnlClose_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			this.Close();
 		}
 
 		private void pnlMin_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			if(pnlMin.Tag.ToString() != "")
+			{
+				return;
+			}
+			pnlMin.Tag = "1";
+			pnlMin.BackgroundImage = RunData.GetImageFromRes("BFormMin");
 		}
 
 		private void pnlMin_MouseLeave(object sender, System.EventArgs e)
 		{
+			pnlMin.BackgroundImage = RunData.GetImageFromRes("AFormMin");
+			pnlMin.Tag = "";
 		}
 
 		private void pnlMin_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			this.WindowState = FormWindowState.Minimized;
 		}
 
 		private void frmSelfServer_Load(object sender, System.EventArgs e)
 		{
+			this.ClientSize = new System.Drawing.Size(700, 540);
+			RunData.DrawFormRegion(this);
+			InitRes();
+			InitPanel();
+			SetButtonState(ServerItem.SelfServer);
+		}
+
+		private void InitRes()
+		{
+			this.Text = InfoLang.GetResData("frmSelfServer.Text");
+			labGroupUser.Text = InfoLang.GetResData("frmSelfServer.LabGroupUser.Text");
+			rchCZPrompt.Text = InfoRes.GetPhoneRechargePrompt();
+			rchSMSNotify.Text = InfoRes.GetSMSNotifyPrompt();
+			rchMobileRebind.Text = InfoRes.GetMobileBindPrompt();
+			rchMeetPrompt.Text = InfoRes.GetMeetPrompt();
+			rchEditPassword.Text = InfoRes.GetSetPasswordPrompt();
+			rchCallTransfer.Text = InfoRes.GetCallTransferPrompt();
+			rchAmountTrans.Text = InfoRes.GetAccountTransfer();
+			rchChannel.Text = InfoRes.GetChannelPrompt();
+			AddColumns(lvwCZLog);
+			AddColumns(lvwRate);
+			AddColumns(lvwChannel);
+			AddColumns(lvwMeetBookLog);
+			AddColumns(lvwMyChannel);
+			AddColumns(lvwSMSGroup);
+			AddColumns(lvwSMSGroupUser);
+			cboFee.Items.AddRange(InfoLang.GetResData("frmSelfServer.CboFee.Items").Split(','));
+			cboTime.Items.AddRange(InfoLang.GetResData("frmSelfServer.CboTime.Items").Split(','));
+			cboTime.SelectedIndex = 0;
+		}
+
+		/// <summary>
+		/// 列表的列名取自InfoLang的frmSelfServer.&lt;列表&gt;.Columns,以逗号分隔.
+		/// </summary>
+		private void AddColumns(ListView list)
+		{
+			string[] columns = InfoLang.GetResData("frmSelfServer." + list.Name + ".Columns").Split(',');
+			list.View = View.Details;
+			list.FullRowSelect = true;
+			foreach(string column in columns)
+			{
+				list.Columns.Add(column, (list.Width - 4) / columns.Length, HorizontalAlignment.Left);
+			}
+		}
+
+		/// <summary>
+		/// 子菜单位于左侧,各内容页面位于栏目按钮下方同一位置,开始时都隐藏.
+		/// </summary>
+		private void InitPanel()
+		{
+			pnlMeeting.Visible = true;
+			Panel[] subItems = new Panel[] { pnlServer, pnlSetting, pnlMeet };
+			foreach(Panel panel in subItems)
+			{
+				panel.Location = new System.Drawing.Point(10, 134);
+				panel.Visible = false;
+			}
+			Panel[] contents = new Panel[] { pnlCZ, pnlCZLog, pnlRate, pnlChannel, pnlApply, pnlChannelTitle, pnlCallTransfer, pnlMobile,
+				pnlSMSNotify, pnlEdtPassword, pnlMyChannel, pnlMeetBook, pnlMeetBookLog, pnlSMSSend, pnlAmountTrans };
+			foreach(Panel panel in contents)
+			{
+				panel.Location = new System.Drawing.Point(146, 100);
+				panel.Size = new System.Drawing.Size(546, 352);
+				panel.Visible = false;
+			}
+			pnlMin.Tag = "";
+			pnlMin.BackgroundImage = RunData.GetImageFromRes("AFormMin");
+			pnlClose.Tag = "";
+			pnlClose.BackgroundImage = RunData.GetImageFromRes("AFormClose");
 		}
 
 		private void frmSelfServer_Closed(object sender, System.EventArgs e)
@@ -285,6 +430,7 @@ namespace TorreRel
 
 		private void frmSelfServer_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
+			RunData.DrawFormBorder(this);
 		}
 	}
 }

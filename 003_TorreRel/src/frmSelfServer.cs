@@ -498,7 +498,7 @@ namespace TorreRel
 
 		private void pnlWord_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-		
+			SetButtonState(ServerItem.LeaveWord);
 		}
 
 		private void pnlServer3_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -886,7 +886,8 @@ namespace TorreRel
 
 		private void txtUserNo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-
+			if (e.KeyChar == '\r')
+				MeetBookUserNo(txtUserNo, lstUserNo);
 		}
 	}
 }

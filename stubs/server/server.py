@@ -32,6 +32,7 @@ import json
 import os
 import sys
 import threading
+import time
 import urllib.parse
 import zipfile
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -85,7 +86,8 @@ class Service:
             self.data = json.load(f)
         self.users = {u["number"]: u for u in self.data["users"]}
         for u in self.users.values():
-            u.setdefault("contacts", [])
+            for key, empty in (("contacts", []), ("recharges", []), ("transfer", ""), ("notice", "|0000000000")):
+                u.setdefault(key, empty)
         self.methods, self.photos = {}, {}
         for line in self.ini("elrinix3.ini").split("\n"):
             key, _, value = line.strip().partition("=")
@@ -227,7 +229,114 @@ def all_services(self, user, q):
     return answer(rows=rows)
 
 
+def now():
+    return time.strftime("%Y-%m-%d %H:%M:%S")
+
+
+def recharge(self, user, q):
+    card = next((c for c in self.data["cards"] if c["number"] == q.get("wz_CardNumber")), None)
+    if card is None or card["password"] != q.get("wz_CardPassword"):
+        return answer("201", "充值卡号或密码错误.")
+    if card.get("used"):
+        return answer("202", "该充值卡已经使用.")
+    card["used"] = user["number"]
+    user["balance"] += card["amount"]
+    user["recharges"].append({"card": card["number"], "amount": "%.2f" % card["amount"], "time": now(),
+                              "balance": "%.2f" % user["balance"], "state": "成功"})
+    return answer(message="充值成功,充值金额%.2f元,当前余额%.2f元." % (card["amount"], user["balance"]))
+
+
+def recharge_log(self, user, q):
+    return answer(rows=rows_of(user["recharges"], "card", "amount", "time", "balance", "state"))
+
+
+def tariff(self, user, q):
+    """Every rate for area "0" and no name, else those of the area code or whose name holds the name."""
+    code, name = q.get("wz_Fid", ""), q.get("wz_AreaName", "").lower()
+    rates = [r for r in self.data["rates"] if (code == "0" and not name) or (code not in ("", "0") and r["code"] == code)
+             or (name and (name in r["name"] or name in r["english"].lower()))]
+    if not rates:
+        return answer("201", "没有找到该地区的资费.") + "\r\n"
+    return answer(rows=rows_of(rates, "code", "name", "english", "type", "rate", "unit"))
+
+
+def call_transfer(self, user, q):
+    """Mode "" reads the forwarding number, "1" sets it, "0" cancels it."""
+    mode, number = q.get("wz_Mode", ""), q.get("wz_TransferNumber", "")
+    if mode == "1":
+        if not number.isdigit() or len(number) < 7:
+            return answer("201", "呼叫转移号码不正确.")
+        user["transfer"] = number
+    elif mode == "0":
+        user["transfer"] = ""
+    return answer(message=user["transfer"] if mode == "" else "OK")
+
+
+def valid_mobile(number):
+    return len(number) == 11 and number.isdigit() and number.startswith("13")
+
+
+def mobile_bind(self, user, q):
+    """Mode "" reads the bound mobile, "1" binds one, "0" unbinds."""
+    mode, number = q.get("wz_Mode", ""), q.get("wz_MobilePhoneNumber", "")
+    if mode == "1":
+        if not valid_mobile(number):
+            return answer("201", "手机号码不正确.")
+        user["mobile"] = number
+    elif mode == "0":
+        user["mobile"] = ""
+    return answer(message=user["mobile"] if mode == "" else "OK")
+
+
+def sms_notice(self, user, q):
+    """Mode "" reads mobile|flags, "1" sets the mobile and flags, "0" only the flags."""
+    mode, number, flags = q.get("wz_Mode", ""), q.get("wz_MobilePhoneNumber", ""), q.get("wz_SetItem", "")
+    if mode == "":
+        # The client splits this reply on CR only: a bare CR keeps the LF out of the mobile number.
+        return answer() + "\r" + user["notice"]
+    if (mode == "1" and not valid_mobile(number)) or len(flags) != 10 or flags.strip("01"):
+        return answer("201", "短信提醒设置不正确.")
+    user["notice"] = "%s|%s" % (number if mode == "1" else "", flags)
+    return answer()
+
+
+def modify_password(self, user, q):
+    password = q.get("wz_NewPassword", "")
+    if not 8 <= len(password) <= 12:
+        return answer("201", "密码长度必须在8到12个字符之间.")
+    user["password"] = password
+    return answer()
+
+
+def account_transfer(self, user, q):
+    """Moves wz_Amount (1 to 100) to another user; the sender pays it and 1 yuan more."""
+    dest = self.users.get(q.get("wz_DestAccountPhoneNumber"))
+    try:
+        amount = float(q.get("wz_Amount", ""))
+    except ValueError:
+        amount = 0
+    if dest is None:
+        return answer("207", "对方号码不存在.")
+    if dest is user:
+        return answer("204", "不能给自己转账.")
+    if not 1 <= amount <= 100:
+        return answer("203", "转账金额必须在1到100元之间.")
+    if user["balance"] - (amount + 1) < 5:
+        return answer("206", "余额不足.")
+    user["balance"] -= amount + 1
+    dest["balance"] += amount
+    return answer()
+
+
 ENDPOINTS = {
+    "User.RechargeCard.Url": recharge,
+    "User.RechargeCardLog.Url": recharge_log,
+    "User.Tariff.Url": tariff,
+    "User.Transfer.Url": call_transfer,
+    "User.MobilePhone.Url": mobile_bind,
+    "User.SmsNotice.Url": sms_notice,
+    "User.ModifyPassword.Url": modify_password,
+    "User.AccountTransfer.Url": account_transfer,
     "Amount.Url": amount,
     "Client.Ver.Url": client_version,
     "User.Linkman.Url": linkman,
@@ -270,6 +379,9 @@ class Handler(BaseHTTPRequestHandler):
     def do_GET(self):
         url = urllib.parse.urlsplit(self.path)
         path = urllib.parse.unquote(url.path)
+        if url.hostname and url.hostname.startswith("pay."):
+            # The payment service: a plain page that never takes a payment.
+            return self.reply(200, self.service.text("<html><body>支付未完成: 未支付.</body></html>"), "text/html")
         if url.path == self.service.endpoint:
             code, text = self.service.call(url.query)
             return self.reply(code, self.service.text(text), "text/plain")

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Reflection;
+
 using System.Windows.Forms;
 using Xunit;
 
@@ -192,6 +193,7 @@ namespace TorreRel.Tests
 		{
 			var seen = new List<string>();
 			var timer = new Timer { Interval = 100 };
+			var context = new WindowsFormsSynchronizationContext();
 			bool acting = false;
 			timer.Tick += (s, e) =>
 			{
@@ -207,7 +209,9 @@ namespace TorreRel.Tests
 						if (onForm != null && f.Visible && !acting)
 						{
 							acting = true;
-							f.BeginInvoke(new Action(() => { try { onForm(f); } finally { acting = false; } }));
+							// Posted to the thread, not to the window: a window that closes first (a wait
+							// window) would drop the call and leave acting set.
+							context.Post(_ => { try { if (!f.IsDisposed) onForm(f); } finally { acting = false; } }, null);
 						}
 						continue;
 					}
