@@ -333,7 +333,7 @@ namespace TorreRel
 					Uri link;
 					if (Uri.TryCreate(strItem[1].Trim(), UriKind.Absolute, out link) && link.Scheme == Uri.UriSchemeHttp)
 					{
-						Process.Start(link.AbsoluteUri);
+						Process.Start("xdg-open", link.AbsoluteUri);
 					}
 				}
 				else

@@ -693,6 +693,7 @@ namespace TorreRel
 		private void timerRefresh_Tick(object sender, System.EventArgs e)
 		{
 			LoadLinkman();
+			RunData.GetUserAmount();
 		}
 
 		private void AddLinkman(object sender, System.EventArgs e)

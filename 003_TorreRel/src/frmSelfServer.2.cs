@@ -651,8 +651,8 @@ namespace TorreRel {
       }
       string tAmount = frm.pAmount;
       string tLink = RunData.GetPaymentLink(tAmount);
-      // The returned payment link is opened with the system's default handler for it.
-      Process.Start(tLink);
+      // The returned payment link is opened with the desktop's URL opener.
+      Process.Start("xdg-open", tLink);
     }
 
 

@@ -278,7 +278,7 @@ namespace TorreRel
 			string Amount = frmReg.pAmount;
 
 			string url = RunData.GetPaymenuLink99Bill(Amount);
-			System.Diagnostics.Process.Start(url);
+			System.Diagnostics.Process.Start("xdg-open", url);
 		}
 
 

@@ -43,6 +43,13 @@ namespace TorreRel.Tests
 		readonly Process process;
 		public readonly int Port;
 		public readonly string Files;
+		/// <summary>The server's log: one line per request.</summary>
+		public readonly List<string> Log = new List<string>();
+
+		public bool Logged(string part)
+		{
+			lock (Log) return Log.Exists(l => l.Contains(part));
+		}
 
 		public StandInServer(params string[] extraArgs)
 		{
@@ -56,7 +63,7 @@ namespace TorreRel.Tests
 				RedirectStandardError = true,
 			};
 			process = Process.Start(psi);
-			process.ErrorDataReceived += (s, e) => { };
+			process.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (Log) Log.Add(e.Data); };
 			process.BeginErrorReadLine();
 			string line = process.StandardOutput.ReadLine();
 			Assert.True(line != null && line.StartsWith("PORT "), "server did not start: " + line);
