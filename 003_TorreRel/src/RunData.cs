@@ -903,8 +903,10 @@ namespace TorreRel
 			WebResponse customWebResponse = webrequest.GetResponse();
 			Stream customResponseStream = customWebResponse.GetResponseStream();   
 			StreamReader customReader =new StreamReader(customResponseStream);
-
-			return	customReader.ReadToEnd();
+			string result = customReader.ReadToEnd();
+			fileStream.Close();
+			customWebResponse.Close();
+			return	result;
 		}
 		/// <summary>
 		/// 获取运行值配置信息

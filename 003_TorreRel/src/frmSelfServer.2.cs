@@ -410,7 +410,7 @@ namespace TorreRel {
       // channel list even when the code is unknown or the upload failed.
       pnlChannelTitle.Visible = false;
       pnlChannel.Visible = true;
-      pSubContentPnl = pnlChannelTitle;
+      pSubContentPnl = pnlChannel;
     }
 
     private bool UploadFile() {

@@ -414,9 +414,12 @@ namespace TorreRel
 			foreach(Panel panel in contents)
 			{
 				panel.Location = new System.Drawing.Point(146, 100);
-				panel.Size = new System.Drawing.Size(546, 352);
+				panel.Size = new System.Drawing.Size(546, 346);
 				panel.Visible = false;
 			}
+			//短信页面没有子菜单,占用全部宽度
+			pnlSMSSend.Location = new System.Drawing.Point(12, 100);
+			pnlSMSSend.Width = 678;
 			pnlMin.Tag = "";
 			pnlMin.BackgroundImage = RunData.GetImageFromRes("AFormMin");
 			pnlClose.Tag = "";

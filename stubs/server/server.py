@@ -86,7 +86,8 @@ class Service:
             self.data = json.load(f)
         self.users = {u["number"]: u for u in self.data["users"]}
         for u in self.users.values():
-            for key, empty in (("contacts", []), ("recharges", []), ("transfer", ""), ("notice", "|0000000000")):
+            for key, empty in (("contacts", []), ("recharges", []), ("transfer", ""), ("notice", "|0000000000"),
+                               ("groups", []), ("bookings", []), ("messages", [])):
                 u.setdefault(key, empty)
         self.methods, self.photos = {}, {}
         for line in self.ini("elrinix3.ini").split("\n"):
@@ -125,8 +126,8 @@ class Service:
                     out.append("<%s>\n%s\n</%s>" % (key, col["intro"], key))
         return "\n".join(out) + "\n"
 
-    def call(self, query):
-        """(HTTP status, text) of an endpoint request."""
+    def call(self, query, *upload):
+        """(HTTP status, text) of an endpoint request; upload: the body and boundary of a POST."""
         q = {k: v[0] for k, v in urllib.parse.parse_qs(query, keep_blank_values=True, encoding="gbk").items()}
         try:
             key = self.methods[int(q.get("wz_OperateMethod", ""))]
@@ -138,7 +139,7 @@ class Service:
             if user is None or (q.get("wz_Password"), q.get("wz_add")) != \
                     wrapped_password(user["number"], user["password"], int(q["wz_OperateMethod"])):
                 return 403, "forbidden"
-            return 200, handler(self, user, q)
+            return 200, handler(self, user, q, *upload)
 
     def photo(self, name):
         """A service's picture: one uploaded (E7), or a file of photo/."""
@@ -328,7 +329,175 @@ def account_transfer(self, user, q):
     return answer()
 
 
+def crlf_as_cr(text):
+    """For the replies the client splits on CR alone: a bare CR keeps LFs out of the fields."""
+    return text.replace("\r\n", "\r")
+
+
+def rentable_columns(self, user, q):
+    rows = ["%s|%s|%s|%s|%s" % (ch["id"], ch["name"], col["id"], col["name"], col["memo"])
+            for ch in self.data["channels"] for col in ch["columns"]]
+    return crlf_as_cr(answer(rows=rows))
+
+
+def services(self):
+    for ch in self.data["channels"]:
+        for col in ch["columns"]:
+            for service in col["services"]:
+                yield ch, col, service
+
+
+def rent_channel(self, user, q):
+    """A rented column gets a new service of the user's: it is open at once, paused until started."""
+    ch = find(self.data["channels"], q.get("wz_ChannelId"))
+    col = ch and find(ch["columns"], q.get("wz_ChannelColumnId"))
+    if not col:
+        return answer("203", "没有这个栏目.")
+    if any(s.get("owner") == user["number"] for s in col["services"]):
+        return answer("202", "该栏目已被租用.")
+    if user["balance"] < 10:
+        return answer("201", "余额不足.")
+    number = str(max([int(s["number"]) for _, _, s in services(self)] + [91009800]) + 1)
+    col["services"].append({"number": number, "caption": q.get("wz_Caption", ""), "presider": q.get("wz_Presider", ""),
+                            "fee": q.get("wz_BaseFee", ""), "memo": q.get("wz_Memo", ""), "photo": "", "owner": user["number"],
+                            "password": q.get("wz_Pwd", ""), "date": time.strftime("%Y-%m-%d"), "open": "1", "live": "0"})
+    return answer(message=number)
+
+
+def upload_file(self, user, q, body=b"", boundary=b"-"):
+    """The picture of a rented service (wz_Id): the one part of the multipart body."""
+    service = next((s for _, _, s in services(self) if s["number"] == q.get("wz_Id") and s.get("owner") == user["number"]), None)
+    start = body.find(b"\r\n\r\n")
+    if service is None or start < 0:
+        return answer("201", "上传失败.")
+    end = body.find(b"\r\n--" + boundary, start)
+    self.photos[service["number"] + ".jpg"] = body[start + 4:end if end >= 0 else len(body)]
+    service["photo"] = "http://www1.voiceapp.example/photo/%s.jpg" % service["number"]
+    return answer()
+
+
+def my_channels(self, user, q):
+    rows = ["%s|%s|%s|%s|%s|%s|%s|%s" % (ch["name"], col["name"], s["presider"], s["caption"], s["number"], s["date"], s["open"], s["live"])
+            for ch, col, s in services(self) if s.get("owner") == user["number"]]
+    return answer(rows=rows)
+
+
+def channel_state(self, user, q):
+    """wz_Flag 1 starts the live broadcast of one of the user's services, 0 pauses it."""
+    service = next((s for _, _, s in services(self) if s["number"] == q.get("wz_NetworkNumber") and s.get("owner") == user["number"]), None)
+    if service is None or q.get("wz_Flag") not in ("0", "1"):
+        return answer("201", "频道状态设置失败.")
+    service["live"] = q["wz_Flag"]
+    return answer()
+
+
+def conference_booking(self, user, q):
+    """A conference from the time given (within the next 72 hours) for the minutes given."""
+    try:
+        start = time.mktime(time.strptime(q.get("wz_ConfReadyTime", ""), "%Y-%m-%d %H:%M:%S"))
+        minutes = int(q.get("wz_DuringLong", ""))
+    except ValueError:
+        return answer("201", "会议时间不正确.")
+    if start < time.time() - 60 or start > time.time() + 72 * 3600:
+        return answer("201", "会议时间必须在72小时之内.")
+    if not q.get("wz_PstnNumbers") and not q.get("wz_MobilePhoneNumbers"):
+        return answer("202", "请添加与会号码.")
+    booking = {"id": str(len(user["bookings"]) + 1), "booked": now(), "title": q.get("wz_Msg", ""),
+               "start": time.strftime("%Y-%m-%d %H:%M:%S", time.localtime(start)),
+               "end": time.strftime("%Y-%m-%d %H:%M:%S", time.localtime(start + minutes * 60)), "state": "0"}
+    user["bookings"].append(booking)
+    return answer(message="会议预约成功,会议编号%s." % booking["id"])
+
+
+def conference_log(self, user, q):
+    return crlf_as_cr(answer(rows=rows_of(user["bookings"], "id", "booked", "title", "start", "end", "state")))
+
+
+def group_of(user, name):
+    return next((g for g in user["groups"] if g["name"].upper() == name.upper()), None)
+
+
+def sms_group(self, user, q):
+    """Mode "" lists the groups, "0" adds wz_GroupName, "1" renames it wz_NewGroupName, "2" removes it."""
+    mode, name, new = q.get("wz_Mode", ""), q.get("wz_GroupName", ""), q.get("wz_NewGroupName", "")
+    group = group_of(user, name)
+    if mode == "":
+        return answer(rows=[g["name"] for g in user["groups"]])
+    if (mode == "0" and (group or not name)) or (mode in "12" and not group) or (mode == "1" and (not new or group_of(user, new))):
+        return answer("201", "短信组操作失败.")
+    if mode == "0":
+        user["groups"].append({"name": name, "members": []})
+    elif mode == "1":
+        group["name"] = new
+    else:
+        user["groups"].remove(group)
+    return answer()
+
+
+def sms_group_member(self, user, q):
+    """Mode "" lists a group's members (all groups' for no name), "0" adds, "1" changes, "2" removes one."""
+    mode, group = q.get("wz_Mode", ""), group_of(user, q.get("wz_GroupName", ""))
+    mobile, owner = q.get("wz_MobilePhone", ""), q.get("wz_MobilePhoneOwner", "")
+    if mode == "":
+        groups = [group] if group else [] if q.get("wz_GroupName") else user["groups"]
+        return answer(rows=rows_of([m for g in groups for m in g["members"]], "mobile", "name"))
+    if group is None:
+        return answer("201", "短信组不存在.")
+    member = next((m for m in group["members"] if m["mobile"] == mobile), None)
+    new_mobile = q.get("wz_NewMobilePhone", "") if mode == "1" else mobile
+    if mode in "01" and not valid_mobile(new_mobile):
+        return answer("201", "手机号码不正确.")
+    if (mode == "0" and member) or (mode == "1" and new_mobile != mobile and
+                                     any(m["mobile"] == new_mobile for m in group["members"])):
+        return answer("202", "该手机号码已经在组中.")
+    if mode in "12" and member is None:
+        return answer("201", "组成员不存在.")
+    if mode == "0":
+        group["members"].append({"mobile": mobile, "name": owner})
+    elif mode == "1":
+        member.update(mobile=new_mobile, name=q.get("wz_NewMobilePhoneOwner", ""))
+    else:
+        group["members"].remove(member)
+    return answer()
+
+
+SMS_PRICE = 0.1
+
+
+def send_sms(self, user, to, text):
+    """Charges the sender for each message; 203 when the balance does not cover them."""
+    if user["balance"] < SMS_PRICE * len(to):
+        return answer("203", "余额不足.")
+    user["balance"] -= SMS_PRICE * len(to)
+    user["messages"] += [{"to": t, "text": text, "time": now()} for t in to]
+    return answer()
+
+
+def sms_batch(self, user, q):
+    group = group_of(user, q.get("wz_GroupName", ""))
+    if group is None or not group["members"]:
+        return answer("202", "短信组没有成员.")
+    return send_sms(self, user, [m["mobile"] for m in group["members"]], q.get("wz_Msg", ""))
+
+
+def sms_down(self, user, q):
+    if q.get("wz_MobilePhone") not in self.users:
+        return answer("202", "号码不存在.")
+    return send_sms(self, user, [q["wz_MobilePhone"]], q.get("wz_Msg", ""))
+
+
 ENDPOINTS = {
+    "AllChannelColoumn.Url": rentable_columns,
+    "User.RentChannelColumn.Url": rent_channel,
+    "User.MyChannelColoumn.Url": my_channels,
+    "User.SetMyChannelColoumnStatus.Url": channel_state,
+    "User.ConferenceBooking.Url": conference_booking,
+    "User.ConferenceBookingLog.Url": conference_log,
+    "User.SmsGroup.Url": sms_group,
+    "User.SmsGroupMember.Url": sms_group_member,
+    "User.SmsBatchSend.Url": sms_batch,
+    "User.SmsDown.Url": sms_down,
+    "User.UploadFile.Url": upload_file,
     "User.RechargeCard.Url": recharge,
     "User.RechargeCardLog.Url": recharge_log,
     "User.Tariff.Url": tariff,
@@ -401,6 +570,16 @@ class Handler(BaseHTTPRequestHandler):
             self.reply(200, body)
 
     do_HEAD = do_GET
+
+    def do_POST(self):
+        """The picture upload (multipart/form-data) to an endpoint."""
+        url = urllib.parse.urlsplit(self.path)
+        body = self.rfile.read(int(self.headers.get("Content-Length", "0")))
+        boundary = self.headers.get("Content-Type", "").partition("boundary=")[2].encode()
+        if url.path != self.service.endpoint or not boundary:
+            return self.reply(404, b"not found", "text/plain")
+        code, text = self.service.call(url.query, body, boundary)
+        self.reply(code, text.encode("utf-8"), "text/plain")
 
 
 class Server(ThreadingHTTPServer):

@@ -6,7 +6,8 @@ using Xunit;
 
 namespace TorreRel.Tests
 {
-	/// <summary>The self-service window (frmSelfServer): top-up, rates, forwarding, binding, notices, password, balance.</summary>
+	/// <summary>The self-service window (frmSelfServer): top-up, rates, forwarding, binding, notices, password, balance,
+	/// channel rental, conference booking and SMS.</summary>
 	public class SelfServiceTests : IDisposable
 	{
 		readonly StandInServer server = new StandInServer();
@@ -202,6 +203,149 @@ namespace TorreRel.Tests
 			});
 			Assert.Equal(new[] { "提示: 充值金额必须是大于0的数字." }, boxes);
 			Assert.True(Pump.Until(() => server.Logged("pay.voiceapp.example/pay.aspx?user=91009123&amount=50")));
+		}
+
+		/// <summary>Runs action, filling each dialog of type T that it opens with fill.</summary>
+		List<string> WithDialog<T>(Action action, Action<T> fill, DialogResult answer = DialogResult.OK) where T : Form
+		{
+			return Dialogs.Answer(action, answer, f => { if (f is T) fill((T)f); }).Select(b => b.Substring(b.IndexOf(": ") + 2)).ToList();
+		}
+
+		[Fact]
+		public void AChannelIsRentedWithAPictureThenStartedAndPaused()
+		{
+			Page("pnlServer5");
+			var columns = Get<ListView>("lvwChannel");
+			Assert.Equal(new[] { "时事新闻", "财经资讯", "音乐点播", "谈天说地", "英语角" }, Column(columns, 1));
+			Assert.Equal(new[] { "请选择要租用的频道栏目." }, Click("RentButton"));
+			columns.Items[3].Selected = true;
+			Click("RentButton");
+			Assert.Equal(InfoRes.GetChannelPrompt(), Get<RichTextBox>("rchChannel").Text);
+			Click("AgreeButton");
+			Assert.Equal("聊天", Get<TextBox>("txtChannelTitle").Text);
+			Type("txtPresider", "小王");
+			Type("txtCaption", "深夜谈心聊天室");
+			Type("txtPassword", "8888");
+			Type("txtPassword1", "8888");
+			Type("txtSvrContent", "每晚十点陪你聊天.");
+			string picture = System.IO.Path.Combine(RunData.pRunPath, "talk.jpg");
+			System.IO.File.Copy(System.IO.Path.Combine(Repo.Root, "stubs", "server", "photo", "news.jpg"), picture);
+			Type("txtImageFile", picture);
+			Assert.Equal(new[] { "服务主题不能超过6个字符." }, Click("RentChannelButton"));
+			Type("txtCaption", "深夜谈心");
+			Assert.Equal(new[] { "请选择收费标准." }, Click("RentChannelButton"));
+			Get<ComboBox>("cboFee").SelectedIndex = 2;
+			Assert.Equal(new[] { "频道租用申请已提交." }, Click("RentChannelButton"));
+			Assert.True(Get<Panel>("pnlChannel").Visible);
+
+			string service = RunData.GetSecondChildChannelData("2", "202").Replace("\n", "").Split('\r')[1];
+			Assert.Equal("2|202|91009801|深夜谈心|小王|0.30|每晚十点陪你聊天.|http://www1.voiceapp.example/photo/91009801.jpg", service);
+			Assert.Equal(new System.IO.FileInfo(picture).Length, new System.Net.WebClient().DownloadData("http://www1.voiceapp.example/photo/91009801.jpg").Length);
+
+			Click("MyChannelListButton");
+			var mine = Get<ListView>("lvwMyChannel");
+			Assert.Equal(new[] { "91009801" }, Column(mine, 4));
+			Assert.Equal("暂停", mine.Items[0].SubItems[7].Text);
+			mine.Items[0].Selected = true;
+			Assert.True(Get<Button>("ChannelStartButton").Enabled);
+			Assert.False(Get<Button>("ChannelRestButton").Enabled);
+			Assert.Equal(new[] { "是否把频道设置为直播状态?", "频道状态设置成功." }, Click("ChannelStartButton", DialogResult.Yes));
+			Assert.Equal("直播", mine.Items[0].SubItems[7].Text);
+			Assert.Equal(new[] { "该频道已经是直播" }, Click("ChannelStartButton"));
+			mine.Items[0].Selected = false;
+			mine.Items[0].Selected = true;
+			Assert.True(Get<Button>("ChannelRestButton").Enabled);
+			Assert.Equal(new[] { "是否把频道设置为暂停状态?", "频道状态设置成功." }, Click("ChannelRestButton", DialogResult.Yes));
+			Click("MyChannelListButton");
+			Assert.Equal("暂停", Get<ListView>("lvwMyChannel").Items[0].SubItems[7].Text);
+		}
+
+		[Fact]
+		public void AConferenceIsBookedWithinThreeDaysAndShowsInTheHistory()
+		{
+			Page("pnlMeeting");
+			var date = Get<DateTimePicker>("dtpBookDate");
+			Assert.Throws<ArgumentOutOfRangeException>(() => date.Value = DateTime.Now.AddHours(-1));
+			Assert.Throws<ArgumentOutOfRangeException>(() => date.Value = DateTime.Now.AddHours(73));
+			date.Value = DateTime.Now.AddHours(2);
+			Type("txtUserNo", "123456");
+			Click("AddPhoneButton");
+			Assert.Empty(Get<ListBox>("lstUserNo").Items);
+			Type("txtUserNo", "01088886666");
+			Click("AddPhoneButton");
+			Type("txtUserNo", "01088886666");
+			Assert.Equal(new[] { "该号码已经在列表中." }, Click("AddPhoneButton"));
+			Type("txtSMSNo", "13912345678");
+			Pump.Call(self, "txtSMSNo_KeyPress", null, new KeyPressEventArgs('\r'));
+			Assert.Equal(new[] { "13912345678" }, Get<ListBox>("lstSMSNo").Items.Cast<string>().ToArray());
+			Type("txtMeetTitle", "周例会");
+			Assert.Equal(new[] { "会议预约成功,会议编号1." }, Click("BookOKButton"));
+			Assert.Empty(Get<ListBox>("lstUserNo").Items);
+
+			Page("pnlMeet2");
+			var log = Get<ListView>("lvwMeetBookLog").Items[0];
+			Assert.Equal(new[] { "1", "周例会", date.Value.ToString("MM-dd HH:mm"), date.Value.AddMinutes(30).ToString("MM-dd HH:mm"), "等待召开" },
+				new[] { log.Text, log.SubItems[2].Text, log.SubItems[3].Text, log.SubItems[4].Text, log.SubItems[5].Text });
+		}
+
+		[Fact]
+		public void OneMessageIsSentToAVipNumberAndCharged()
+		{
+			Page("pnlSMS");
+			Type("txtSendNo", "91009124");
+			Assert.Equal(new[] { "短信内容不能为空,最多可输入的字数:59" }, Click("SendSMSButton"));
+			Type("txtContent", "明天见");
+			Assert.Equal(new[] { "短信发送成功." }, Click("SendSMSButton"));
+			Type("txtSendNo", "91009999");
+			Type("txtContent", "明天见");
+			Assert.Equal(new[] { "号码不存在,短信发送失败." }, Click("SendSMSButton"));
+			Assert.Equal("99.90", RunData.GetUserAmount());
+		}
+
+		/// <summary>Presses a button whose dialog of type T gets the values; a refused value cancels the dialog.</summary>
+		List<string> Edit<T>(string button, params string[] values) where T : Form
+		{
+			return WithDialog<T>(() => Get<Button>(button).PerformClick(), f =>
+			{
+				var boxes = f.Controls.OfType<TextBox>().OrderBy(b => b.TabIndex).ToArray();
+				bool refused = boxes.Select(b => b.Text).SequenceEqual(values);
+				for (int i = 0; i < values.Length; i++) boxes[i].Text = values[i];
+				Pump.Field<Button>(f, refused ? "ExitButton" : "OKButton").PerformClick();
+			});
+		}
+
+		[Fact]
+		public void GroupsAndTheirMembersAreKeptAndABatchIsSent()
+		{
+			Page("pnlSMS");
+			var groups = Get<ListView>("lvwSMSGroup");
+			var members = Get<ListView>("lvwSMSGroupUser");
+			Assert.Equal(new[] { "全部成员" }, Column(groups, 0));
+			Assert.Empty(Edit<frmSMSGroup>("AddSMSGroupButton", "同事"));
+			Assert.Equal(new[] { "该短信组已经存在." }, Edit<frmSMSGroup>("AddSMSGroupButton", "同事"));
+			groups.Items[1].Selected = true;
+			Assert.Empty(Edit<frmSMSGroupUser>("AddGroupUserButton", "13911112222", "张三"));
+			Assert.Equal(new[] { "手机号码必须是以13开头的11位数字." }, Edit<frmSMSGroupUser>("AddGroupUserButton", "1391111222", "李四"));
+			Assert.Empty(Edit<frmSMSGroupUser>("AddGroupUserButton", "13933334444", "李四"));
+			Assert.Equal(new[] { "该手机号码已经在组中." }, Edit<frmSMSGroupUser>("AddGroupUserButton", "13933334444", "王五"));
+			members.Items[0].Selected = true;
+			Assert.Empty(Edit<frmSMSGroupUser>("EditUserButton", "13955556666", "张三丰"));
+			members.Items[0].Selected = false;
+			members.Items[1].Selected = true;
+			Assert.Equal(new[] { "是否删除选中的组成员?" }, Click("RemoveGroupUserButton", DialogResult.Yes));
+			Assert.Equal(new[] { "张三丰" }, Column(members, 0));
+			Assert.Equal(new[] { "13955556666|张三丰" }, RunData.SetSMSGroupMember("", "同事", "", "", "", "").Replace("\n", "").Split('\r').Skip(1).ToArray());
+
+			Type("txtSendNo", "同事");
+			Type("txtContent", "开会");
+			Assert.Equal(new[] { "短信发送成功." }, Click("SendSMSButton"));
+			Assert.Equal("99.90", Get<TextBox>("txtBalance").Text);
+
+			Assert.Empty(Edit<frmSMSGroup>("EditButton", "老同事"));
+			Assert.Equal(new[] { "全部成员", "老同事" }, Column(groups, 0));
+			Assert.Equal(new[] { "是否删除短信组老同事?" }, Click("RemoveSMSGroupButton", DialogResult.Yes));
+			Assert.Equal(new[] { "全部成员" }, Column(groups, 0));
+			Assert.Equal("200|||OK", RunData.SetSMSGroup("", "", ""));
 		}
 	}
 }
