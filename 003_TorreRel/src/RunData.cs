@@ -1272,7 +1272,7 @@ namespace TorreRel
 			{
 				return false;
 			}
-			string fileName="vipupdate.exe";
+			string fileName=Path.Combine(pRunPath,"VIPUpdate.exe");
 			if(!File.Exists(fileName))
 			{
 				return true;
@@ -2760,7 +2760,7 @@ namespace TorreRel
 		}
 		public static string pDownPath
 		{
-			get{return "DownLoad\\";}
+			get{return "DownLoad"+Path.DirectorySeparatorChar;}
 		}
 		public static string pDownAddress
 		{

@@ -85,7 +85,7 @@ namespace TorreRel
 		//过程名:DownRARFile
 		//功能:检查RAR组件
 		//********************************
-		private static bool DownRARFile()
+		public static bool DownRARFile()
 		{
 			string fileName="rar.exe";
 			string filePath=RunData.pDownPath+fileName;
@@ -218,7 +218,7 @@ namespace TorreRel
 			fileName=RunData.pDownPath+fileName;
 
 			Process rarP=new Process();
-			rarP.StartInfo.FileName=RunData.pDownPath+"RAR.EXE";						
+			rarP.StartInfo.FileName=System.IO.Path.GetFullPath(RunData.pDownPath+"rar.exe");						
 
 			rarP.StartInfo.Arguments="x -ad \""+fileName.Replace("\"","")+"\" "+targetPath+" -y" ;			
 			rarP.StartInfo.UseShellExecute=false;
@@ -261,7 +261,7 @@ namespace TorreRel
 			string[] arrFile=System.IO.Directory.GetFiles(srcFilePath);
 			for(int i=0;i>=0 && i<arrFile.Length;i++)
 			{
-				int intPos=arrFile[i].LastIndexOf("\\")+1;
+				int intPos=arrFile[i].LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1;
 				string strFileName=arrFile[i].ToString().Substring(intPos);
 				
 				string copiedFilePath=localFilePath+"\\"+strFileName;
@@ -282,10 +282,10 @@ namespace TorreRel
 			try
 			{
 				string delPath="";
-				int pos=srcFilePath.IndexOf("\\",0);
+				int pos=srcFilePath.IndexOf(System.IO.Path.DirectorySeparatorChar,0);
 				if(pos==-1)
 					return true;
-				int pos1=srcFilePath.IndexOf("\\",pos+1);
+				int pos1=srcFilePath.IndexOf(System.IO.Path.DirectorySeparatorChar,pos+1);
 				if(pos1==-1)
 					delPath=srcFilePath;
 				else

@@ -74,7 +74,7 @@ namespace TorreRel
 			System.DateTime dtBeforeCopyTime;
 			dtBeforeCopyTime=System.DateTime.Now;
 			
-			string localFile=pDownPath+"\\"+fileName;
+			string localFile=pDownPath+fileName;
 			string remoteFile=pUriAddress+"/"+fileName;
 	
 			GetFileSize(remoteFile);
@@ -143,12 +143,12 @@ namespace TorreRel
 		//*******************************
 		public static bool ExpressFile(string fileName)
 		{
-			string targetPath=pDownPath+"\\";
+			string targetPath=pDownPath;
 
-			fileName=pDownPath+"\\"+fileName;
+			fileName=pDownPath+fileName;
 
 			Process rarP=new Process();
-			rarP.StartInfo.FileName=pDownPath+"RAR.EXE";						
+			rarP.StartInfo.FileName=System.IO.Path.GetFullPath(pDownPath+"rar.exe");						
 
 			rarP.StartInfo.Arguments="x -ad \""+fileName.Replace("\"","")+"\" "+targetPath+" -y" ;			
 			rarP.StartInfo.UseShellExecute=false;
@@ -202,7 +202,7 @@ namespace TorreRel
 			string[] arrFile=System.IO.Directory.GetFiles(srcFilePath);
 			for(int i=0;i<arrFile.Length;i++)
 			{
-				int intPos=arrFile[i].LastIndexOf("\\")+1;
+				int intPos=arrFile[i].LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1;
 				string strFileName=arrFile[i].ToString().Substring(intPos);
 				string copedFilePath=localFilePath+"\\"+strFileName;
 				//检查文件是否存在
@@ -226,10 +226,10 @@ namespace TorreRel
 			try
 			{
 				string delPath="";
-				int pos=srcFilePath.IndexOf("\\",0);
+				int pos=srcFilePath.IndexOf(System.IO.Path.DirectorySeparatorChar,0);
 				if(pos==-1)
 					return true;
-				int pos1=srcFilePath.IndexOf("\\",pos+1);
+				int pos1=srcFilePath.IndexOf(System.IO.Path.DirectorySeparatorChar,pos+1);
 				if(pos1==-1)
 					delPath=srcFilePath;
 				else

@@ -118,14 +118,16 @@ namespace TorreRel
 
 		//检查VIPUpdate是否存在		
 		private static void DownVIPUpdate()
-		{						
+		{
+			Directory.CreateDirectory(RunData.pDownPath);
+			clsDownAdvert.DownRARFile();
 			clsDownFile.DownSvrFile("vipupdate.rar",true);//下载VIPUpdate(下载后已经解压)			
 		}
 
 		//升级
 		public static void RedUpdate()
 		{			
-			string vipUpdatePath=RunData.pRunPath+"\\VIPUpdate.exe";
+			string vipUpdatePath=RunData.pRunPath+Path.DirectorySeparatorChar+"VIPUpdate.exe";
 			string libePath=RunData.pDownAddress;
 			string currPath="torrerel.rar";
             string nextPath = System.Windows.Forms.Application.ExecutablePath;

@@ -23,7 +23,9 @@ Served here:
 Text goes out in the encoding the client decodes with (--encoding, utf-8 for a UTF-8 locale), with
 CRLF line ends.
 
-Usage: server.py [--port N] [--files DIR] [--rar PATH] [--data FILE] [--encoding NAME] [--set KEY=VALUE]...
+  /torrerel.rar, /vipupdate.rar
+                    when --files has no folder for them: the built program (--program) and the updater
+Usage: server.py [--port N] [--files DIR] [--rar PATH] [--data FILE] [--program DIR] [--encoding NAME] [--set KEY=VALUE]...
 With --port 0 a free port is taken; the first line on standard output is "PORT <n>".
 """
 import argparse
@@ -64,6 +66,14 @@ def wrapped_password(user, password, method):
     return wrapped, code
 
 
+def with_defaults(user):
+    """A user with the state the endpoints keep: contacts, top-ups, settings, SMS groups, bookings, messages."""
+    for key, empty in (("contacts", []), ("recharges", []), ("transfer", ""), ("notice", "|0000000000"),
+                       ("groups", []), ("bookings", []), ("messages", [])):
+        user.setdefault(key, empty)
+    return user
+
+
 def answer(code="200", message="OK", rows=()):
     """A status line code|||message, then one line per row."""
     return "%s|||%s" % (code, message) + "".join("\r\n" + r for r in rows)
@@ -76,9 +86,10 @@ def rows_of(records, *fields):
 class Service:
     """What the server knows: the seed data (kept in memory), the configuration and the downloads."""
 
-    def __init__(self, files, rar, data, encoding="utf-8", overrides=()):
+    def __init__(self, files, rar, data, encoding="utf-8", overrides=(), program=None):
         self.files = files
         self.rar = rar
+        self.program = program
         self.encoding = encoding
         self.overrides = dict(o.split("=", 1) for o in overrides)
         self.lock = threading.Lock()
@@ -86,9 +97,7 @@ class Service:
             self.data = json.load(f)
         self.users = {u["number"]: u for u in self.data["users"]}
         for u in self.users.values():
-            for key, empty in (("contacts", []), ("recharges", []), ("transfer", ""), ("notice", "|0000000000"),
-                               ("groups", []), ("bookings", []), ("messages", [])):
-                u.setdefault(key, empty)
+            with_defaults(u)
         self.methods, self.photos = {}, {}
         for line in self.ini("elrinix3.ini").split("\n"):
             key, _, value = line.strip().partition("=")
@@ -135,6 +144,9 @@ class Service:
         except (KeyError, ValueError):
             return 404, "not found"
         with self.lock:
+            if key in ("User.Register.Url", "User.Verify.Url"):
+                # Before login: no number and no password to check.
+                return 200, handler(self, q)
             user = self.users.get(q.get("wz_UserNo"))
             if user is None or (q.get("wz_Password"), q.get("wz_add")) != \
                     wrapped_password(user["number"], user["password"], int(q["wz_OperateMethod"])):
@@ -163,6 +175,9 @@ class Service:
             folder = os.path.join(self.files, name[:-4])
             if os.path.isdir(folder):
                 return pack(folder)
+            wanted = PROGRAM_FILES.get(name[:-4].lower())
+            if wanted and self.program and os.path.isdir(self.program):
+                return pack(self.program, wanted)
         return None
 
 
@@ -486,7 +501,30 @@ def sms_down(self, user, q):
     return send_sms(self, user, [q["wz_MobilePhone"]], q.get("wz_Msg", ""))
 
 
+def verify(self, q):
+    """The SMS verification code: a sign-in service, kept plain here (no message is sent)."""
+    if not valid_mobile(q.get("wz_MobilePhone", "")):
+        return answer("201", "手机号码不正确.")
+    return answer(message="验证码已发送到手机%s." % q["wz_MobilePhone"])
+
+
+def register(self, q):
+    """A new user, numbered after the last 9100 number, with no balance."""
+    mobile, password = q.get("wz_MobilePhone", ""), q.get("wz_NewPassword", "")
+    if not valid_mobile(mobile) or not q.get("wz_Code"):
+        return answer("201", "手机号码或验证码不正确.")
+    if not 8 <= len(password) <= 12:
+        return answer("202", "密码长度必须在8到12个字符之间.")
+    number = str(max(int(n) for n in self.users if n.startswith("9100")) + 1)
+    user = with_defaults({"number": number, "password": password, "mobile": mobile, "balance": 0.0})
+    self.data["users"].append(user)
+    self.users[number] = user
+    return answer(message=number)
+
+
 ENDPOINTS = {
+    "User.Register.Url": register,
+    "User.Verify.Url": verify,
     "AllChannelColoumn.Url": rentable_columns,
     "User.RentChannelColumn.Url": rent_channel,
     "User.MyChannelColoumn.Url": my_channels,
@@ -516,14 +554,23 @@ ENDPOINTS = {
 }
 
 
-def pack(folder):
-    """Zip data of every file under folder, paths relative to it."""
+# The update archives packed from the built program (--program) when --files has no folder for them:
+# the program and its libraries, and the updater (not the files the running updater holds open).
+PROGRAM_FILES = {
+    "torrerel": lambda n: n.startswith("TorreRel.exe") or n.endswith(".dll"),
+    "vipupdate": lambda n: n.startswith("VIPUpdate.exe"),
+}
+
+
+def pack(folder, wanted=None):
+    """Zip data of every file under folder, paths relative to it; with wanted, of its own files that it names."""
     buf = io.BytesIO()
     with zipfile.ZipFile(buf, "w", zipfile.ZIP_DEFLATED) as z:
         for root, _, names in os.walk(folder):
             for n in sorted(names):
                 full = os.path.join(root, n)
-                z.write(full, os.path.relpath(full, folder))
+                if wanted is None or (root == folder and wanted(n)):
+                    z.write(full, os.path.relpath(full, folder))
     return buf.getvalue()
 
 
@@ -597,11 +644,14 @@ def main(argv=None):
     p.add_argument("--files", default=os.path.join(HERE, "files"))
     p.add_argument("--rar", default=os.path.join(HERE, "..", "..", "build", "rar.exe"))
     p.add_argument("--data", default=os.path.join(HERE, "data.json"))
+    p.add_argument("--program", default=os.path.join(HERE, "..", "..", "build"),
+                   help="the built program, packed as torrerel.rar and vipupdate.rar")
     p.add_argument("--encoding", default="utf-8")
     p.add_argument("--set", action="append", default=[], metavar="KEY=VALUE",
                    help="a value of elrinix3.ini to serve instead of the file's")
     a = p.parse_args(argv)
-    Handler.service = Service(os.path.abspath(a.files), os.path.abspath(a.rar), a.data, a.encoding, a.set)
+    Handler.service = Service(os.path.abspath(a.files), os.path.abspath(a.rar), a.data, a.encoding, a.set,
+                              os.path.abspath(a.program))
     httpd = Server(("127.0.0.1", a.port), Handler)
     print("PORT %d" % httpd.server_address[1], flush=True)
     httpd.serve_forever()

@@ -48,7 +48,13 @@ namespace TorreRel.Tests
 
 		public bool Logged(string part)
 		{
-			lock (Log) return Log.Exists(l => l.Contains(part));
+			return Count(part) > 0;
+		}
+
+		/// <summary>How many requests of the log hold part.</summary>
+		public int Count(string part)
+		{
+			lock (Log) return Log.FindAll(l => l.Contains(part)).Count;
 		}
 
 		public StandInServer(params string[] extraArgs)
@@ -98,6 +104,17 @@ namespace TorreRel.Tests
 		/// </summary>
 		public bool RunProgram(string appDir, string exe, string args, string workDir, int seconds = 60)
 		{
+			using (var p = StartProgram(appDir, exe, args, workDir))
+			{
+				if (p.WaitForExit(seconds * 1000)) return true;
+				p.Kill();
+				return false;
+			}
+		}
+
+		/// <summary>Starts a program of build/ (copied with its DLLs into appDir) under Mono through this server.</summary>
+		public Process StartProgram(string appDir, string exe, string args, string workDir)
+		{
 			foreach (string f in Directory.GetFiles(Repo.Build))
 				if (f.EndsWith(".exe") || f.EndsWith(".dll") || f.EndsWith(".config") || f.EndsWith(".so"))
 					File.Copy(f, Path.Combine(appDir, Path.GetFileName(f)), true);
@@ -108,12 +125,7 @@ namespace TorreRel.Tests
 			};
 			psi.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + Port + "/";
 			psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-			using (var p = Process.Start(psi))
-			{
-				if (p.WaitForExit(seconds * 1000)) return true;
-				p.Kill();
-				return false;
-			}
+			return Process.Start(psi);
 		}
 
 		public void Dispose()
@@ -201,7 +213,9 @@ namespace TorreRel.Tests
 			var seen = new List<string>();
 			var timer = new Timer { Interval = 100 };
 			var context = new WindowsFormsSynchronizationContext();
-			bool acting = false;
+			// The windows whose onForm runs now: one call at a time for each, while a dialog that a
+			// call opened gets its own.
+			var acting = new HashSet<Form>();
 			timer.Tick += (s, e) =>
 			{
 				// The newest window first: a dialog gets its turn before the window that opened it.
@@ -213,12 +227,11 @@ namespace TorreRel.Tests
 					{
 						// Run from the message loop, not inside this tick: what onForm does may open a
 						// message box, and the timer ticks on only once this handler has returned.
-						if (onForm != null && f.Visible && !acting)
+						if (onForm != null && f.Visible && acting.Add(f))
 						{
-							acting = true;
 							// Posted to the thread, not to the window: a window that closes first (a wait
 							// window) would drop the call and leave acting set.
-							context.Post(_ => { try { if (!f.IsDisposed) onForm(f); } finally { acting = false; } }, null);
+							context.Post(_ => { try { if (!f.IsDisposed) onForm(f); } finally { acting.Remove(f); } }, null);
 						}
 						continue;
 					}
