@@ -568,6 +568,56 @@ namespace TorreRel
 		
 		}
 
+		/// <summary>
+		/// 列表显示为详细信息,列名以逗号分隔,各列等宽.
+		/// </summary>
+		public static void SetColumns(ListView list, string columns)
+		{
+			string[] names = columns.Split(',');
+			list.View = View.Details;
+			list.FullRowSelect = true;
+			list.Columns.Clear();
+			foreach(string name in names)
+			{
+				list.Columns.Add(name, (list.Width - 4) / names.Length, HorizontalAlignment.Left);
+			}
+		}
+
+		/// <summary>
+		/// 服务器返回的数据行:首行为"200|..."时为其后各非空行,否则为空.
+		/// </summary>
+		public static string[] GetRows(string svrData)
+		{
+			ArrayList rows = new ArrayList();
+			string[] lines = (svrData == null ? "" : svrData).Replace("\n", "").Split('\r');
+			if(lines[0].Split('|')[0] == "200")
+			{
+				for(int i = 1; i < lines.Length; i++)
+				{
+					if(lines[i] != "")
+					{
+						rows.Add(lines[i]);
+					}
+				}
+			}
+			return (string[])rows.ToArray(typeof(string));
+		}
+
+		/// <summary>
+		/// 把以'|'分隔的一行加入列表,Tag为该行.
+		/// </summary>
+		public static ListViewItem AddRow(ListView list, string row)
+		{
+			string[] fields = row.Split('|');
+			ListViewItem item = list.Items.Add(fields[0]);
+			for(int i = 1; i < fields.Length; i++)
+			{
+				item.SubItems.Add(fields[i]);
+			}
+			item.Tag = row;
+			return item;
+		}
+
 		public static string GetCallTimeString()
 		{
 			int topHours = pCallTimes/3600;

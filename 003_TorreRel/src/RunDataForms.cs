@@ -46,24 +46,4 @@ namespace TorreRel
 	public class frmGameBrowse : System.Windows.Forms.Form
 	{
 	}
-
-	public class frmMyAccount : System.Windows.Forms.Form
-	{
-	}
-
-	public class frmBrowse : System.Windows.Forms.Form
-	{
-	}
-
-	public class frmYellowPage : System.Windows.Forms.Form
-	{
-	}
-
-	public class frmDiagList : System.Windows.Forms.Form
-	{
-	}
-
-	public class frmHelp : System.Windows.Forms.Form
-	{
-	}
 }

@@ -48,13 +48,11 @@ namespace TorreRel
 			this.label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 			this.label1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmAllChannel_MouseDown);
 			// lvwChannel
-			this.lvwChannel.FullRowSelect = true;
 			this.lvwChannel.Location = new System.Drawing.Point(16, 36);
 			this.lvwChannel.MultiSelect = false;
 			this.lvwChannel.Name = "lvwChannel";
 			this.lvwChannel.Size = new System.Drawing.Size(480, 240);
 			this.lvwChannel.TabIndex = 1;
-			this.lvwChannel.View = System.Windows.Forms.View.Details;
 			this.lvwChannel.DoubleClick += new System.EventHandler(this.lvwChannel_DoubleClick);
 			// ExitButton
 			this.ExitButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -112,10 +110,7 @@ namespace TorreRel
 		/// </summary>
 		public static void AddColumns(ListView list)
 		{
-			for(int i = 1; i <= 6; i++)
-			{
-				list.Columns.Add(InfoLang.GetResData("frmAllChannel.Column" + i.ToString()), i == 3 ? 100 : 74, HorizontalAlignment.Left);
-			}
+			RunData.SetColumns(list, InfoLang.GetResData("frmAllChannel.Columns"));
 		}
 
 		/// <summary>

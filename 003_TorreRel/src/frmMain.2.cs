@@ -417,6 +417,12 @@ namespace TorreRel
 
 		public void PicButton1()
 		{
+			if(ActivateForm(RunData.pFrmMyAccount))
+			{
+				return;
+			}
+			RunData.pFrmMyAccount = new frmMyAccount();
+			RunData.pFrmMyAccount.Show();
 		}
 
 		public void PicButton2()
@@ -441,14 +447,47 @@ namespace TorreRel
 
 		public void PicButton4()
 		{
+			if(ActivateForm(RunData.pFrmYellowPage))
+			{
+				return;
+			}
+			RunData.pFrmYellowPage = new frmYellowPage();
+			RunData.pFrmYellowPage.Show();
 		}
 
 		public void PicButton5()
 		{
+			if(ActivateForm(RunData.pFrmBrowse))
+			{
+				return;
+			}
+			RunData.pFrmBrowse = new frmBrowse();
+			RunData.pFrmBrowse.Show();
 		}
 
 		public void PicButton6()
 		{
+			if(ActivateForm(RunData.pFrmDiagList))
+			{
+				return;
+			}
+			RunData.pFrmDiagList = new frmDiagList();
+			RunData.pFrmDiagList.Show();
+		}
+
+		/// <summary>
+		/// 拨打其它窗口选中的号码:回到拨号面板并呼叫.
+		/// </summary>
+		public void DialNumber(string number)
+		{
+			pKeyString = "";
+			pLastKeyString = number;
+			if(!PanelDiag.Visible)
+			{
+				SwitchPanel();
+			}
+			MakeCall();
+			Activate();
 		}
 
 		private void picButton1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -543,6 +582,12 @@ namespace TorreRel
 
 		private void picChat_Click(object sender, System.EventArgs e)
 		{
+			if(ActivateForm(RunData.pFrmHelp))
+			{
+				return;
+			}
+			RunData.pFrmHelp = new frmHelp();
+			RunData.pFrmHelp.Show();
 		}
 
 		private void picChat_MouseEnter(object sender, System.EventArgs e)

@@ -65,13 +65,11 @@ namespace TorreRel
 			this.QueryButton.TabIndex = 2;
 			this.QueryButton.Click += new System.EventHandler(this.QueryButton_Click);
 			// lvwChannel
-			this.lvwChannel.FullRowSelect = true;
 			this.lvwChannel.Location = new System.Drawing.Point(16, 68);
 			this.lvwChannel.MultiSelect = false;
 			this.lvwChannel.Name = "lvwChannel";
 			this.lvwChannel.Size = new System.Drawing.Size(480, 208);
 			this.lvwChannel.TabIndex = 3;
-			this.lvwChannel.View = System.Windows.Forms.View.Details;
 			this.lvwChannel.DoubleClick += new System.EventHandler(this.lvwChannel_DoubleClick);
 			// ExitButton
 			this.ExitButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;

@@ -388,13 +388,7 @@ namespace TorreRel
 		/// </summary>
 		private void AddColumns(ListView list)
 		{
-			string[] columns = InfoLang.GetResData("frmSelfServer." + list.Name + ".Columns").Split(',');
-			list.View = View.Details;
-			list.FullRowSelect = true;
-			foreach(string column in columns)
-			{
-				list.Columns.Add(column, (list.Width - 4) / columns.Length, HorizontalAlignment.Left);
-			}
+			RunData.SetColumns(list, InfoLang.GetResData("frmSelfServer." + list.Name + ".Columns"));
 		}
 
 		/// <summary>

@@ -67,11 +67,18 @@ def wrapped_password(user, password, method):
 
 
 def with_defaults(user):
-    """A user with the state the endpoints keep: contacts, top-ups, settings, SMS groups, bookings, messages."""
+    """A user with the state the endpoints keep: contacts, top-ups, settings, SMS groups, bookings, messages,
+    transactions and call records (the data file dates these some minutes back from now)."""
     for key, empty in (("contacts", []), ("recharges", []), ("transfer", ""), ("notice", "|0000000000"),
-                       ("groups", []), ("bookings", []), ("messages", [])):
+                       ("groups", []), ("bookings", []), ("messages", []), ("transactions", []), ("calls", [])):
         user.setdefault(key, empty)
+    for call in user["calls"]:
+        call.setdefault("time", time.strftime("%Y-%m-%d %H:%M:%S", time.localtime(time.time() - 60 * call.pop("minutes_ago", 0))))
     return user
+
+
+def transaction(user, kind, amount):
+    user["transactions"].append({"time": now(), "type": kind, "amount": "%.2f" % amount, "balance": "%.2f" % user["balance"]})
 
 
 def answer(code="200", message="OK", rows=()):
@@ -257,6 +264,7 @@ def recharge(self, user, q):
         return answer("202", "该充值卡已经使用.")
     card["used"] = user["number"]
     user["balance"] += card["amount"]
+    transaction(user, "充值", card["amount"])
     user["recharges"].append({"card": card["number"], "amount": "%.2f" % card["amount"], "time": now(),
                               "balance": "%.2f" % user["balance"], "state": "成功"})
     return answer(message="充值成功,充值金额%.2f元,当前余额%.2f元." % (card["amount"], user["balance"]))
@@ -341,6 +349,8 @@ def account_transfer(self, user, q):
         return answer("206", "余额不足.")
     user["balance"] -= amount + 1
     dest["balance"] += amount
+    transaction(user, "转出" + dest["number"], -(amount + 1))
+    transaction(dest, "转入" + user["number"], amount)
     return answer()
 
 
@@ -484,6 +494,7 @@ def send_sms(self, user, to, text):
     if user["balance"] < SMS_PRICE * len(to):
         return answer("203", "余额不足.")
     user["balance"] -= SMS_PRICE * len(to)
+    transaction(user, "短信", -SMS_PRICE * len(to))
     user["messages"] += [{"to": t, "text": text, "time": now()} for t in to]
     return answer()
 
@@ -522,7 +533,59 @@ def register(self, q):
     return answer(message=number)
 
 
+def account(self, user, q):
+    return answer(rows=["VIP号码|" + user["number"], "账户余额|%.2f" % user["balance"], "账户状态|正常"])
+
+
+def my_user(self, user, q):
+    return answer(rows=["绑定手机|" + user["mobile"], "呼叫转移|" + user["transfer"], "联系人|%d" % len(user["contacts"])])
+
+
+def call_records(self, user, q):
+    """The month's (wz_Date yyyyMM) calls in (wz_QueryMode 0) or out (1), of one number (wz_AnsNumber) or all."""
+    month, out, number = q.get("wz_Date", ""), q.get("wz_QueryMode", ""), q.get("wz_AnsNumber", "")
+    calls = [c for c in user["calls"] if c["time"].replace("-", "")[:6] == month and c["out"] == out
+             and number in ("", c["number"])]
+    return answer(rows=["%s|%s|%d|%.2f" % (c["time"], c["number"], c["seconds"], c["fee"]) for c in calls])
+
+
+def bills(self, user, q):
+    """A line for each month of the year (wz_Date) with calls or messages: call fees, SMS fees, total."""
+    year, rows = q.get("wz_Date", ""), []
+    for m in range(1, 13):
+        month = "%s-%02d" % (year, m)
+        calls = sum(c["fee"] for c in user["calls"] if c["time"].startswith(month))
+        sms = SMS_PRICE * len([x for x in user["messages"] if x["time"].startswith(month)])
+        if calls or sms:
+            rows.append("%s|%.2f|%.2f|%.2f" % (month, calls, sms, calls + sms))
+    return answer(rows=rows)
+
+
+def transactions(self, user, q):
+    return answer(rows=rows_of([t for t in user["transactions"] if t["time"].startswith(q.get("wz_Date", ""))],
+                               "time", "type", "amount", "balance"))
+
+
+def industries(self, user, q):
+    return answer(rows=rows_of(self.data["industries"], "id", "name"))
+
+
+def enterprises(self, user, q):
+    """The EnterpriseInfo rows of an industry: level|industry id|name|enterprise|business|web|phone|linkman|e-mail|link|count."""
+    industry = find(self.data["industries"], q.get("wz_IndustryId"))
+    found = industry["enterprises"] if industry else []
+    return answer(rows=["1|%s|%s|%s|%s|%s|%s|%s|%s||%d" % (industry["id"], industry["name"], e["name"], e["business"], e["web"],
+                                                            e["phone"], e["linkman"], e["email"], len(found)) for e in found])
+
+
 ENDPOINTS = {
+    "User.Account.Url": account,
+    "User.MyUser.Url": my_user,
+    "User.CDR.Url": call_records,
+    "User.Bill.Url": bills,
+    "User.Transaction.Url": transactions,
+    "GetIndustry.Url": industries,
+    "YellowPage.Url": enterprises,
     "User.Register.Url": register,
     "User.Verify.Url": verify,
     "AllChannelColoumn.Url": rentable_columns,
