@@ -87,7 +87,7 @@ namespace TorreRel
 		/// </summary>
 		public static string GetAdvertFileName(string strKey)
 		{
-			return RunData.GetRunData(strKey);
+			return GetRunData(strKey);
 		}
 
 		/// <summary>
@@ -148,7 +148,7 @@ namespace TorreRel
 					// Tag for OpenLink and ShowADPicture by index.
 					string[] strItem  = infoList[loop].ToString().Split('|');
 					string item,strInfo;
-					item = RunData.pDownPath + "advert\\" + strItem[0];
+					item = RunData.pDownPath + "Advert" + Path.DirectorySeparatorChar + strItem[0];
 					strInfo = item.Split(',')[0];
 					PictureBox picSave = pictureBoxList[loop] as PictureBox;
 					// Image.FromFile keeps the file locked while the image is alive.
@@ -183,19 +183,19 @@ namespace TorreRel
 		/// <param name="threadIndex">Type 0, 1 for show channel list advert, it's threadindex is 0.</param>
 		public static int ShowAdvert(int threadIndex, ArrayList pictureBoxList,string fileKey, ArrayList keyList)
 		{
-			// Index 0 is channel, 1 is my account, 2 is self server. While a thread for that index
-			// is stored, the call returns at once.
+			// Index 0 is channel, 1 is my account, 2 is self server. While that index's download
+			// runs, the call returns at once.
 			if (threadIndex == 0) 
 			{
-				if (pThreadChannel != null) {return 1;}
+				if (pThreadChannel != null && pThreadChannel.IsAlive) {return 1;}
 			}
 			if (threadIndex == 1) 
 			{
-				if (pThreadMyAccount != null) {return 1;}
+				if (pThreadMyAccount != null && pThreadMyAccount.IsAlive) {return 1;}
 			}
 			if (threadIndex == 2) 
 			{
-				if (pThreadSelfServer != null) {return 1;}
+				if (pThreadSelfServer != null && pThreadSelfServer.IsAlive) {return 1;}
 			}
 
 			//Get key for special user.
@@ -242,7 +242,7 @@ namespace TorreRel
 				{
 					string[] strItem  = infoList[loop].ToString().Split('|');
 					string item,strInfo;
-					item = RunData.pDownPath + "advert\\" + strItem[0];
+					item = RunData.pDownPath + "Advert" + Path.DirectorySeparatorChar + strItem[0];
 					strInfo = item.Split(',')[0];
 					PictureBox picSave = pictureBoxList[loop] as PictureBox;
 					picSave.Image = Image.FromFile(strInfo);
@@ -301,7 +301,7 @@ namespace TorreRel
 			{
 				string fileName = item.Split(',')[0];
 				string updateDate = item.Split(',')[2];
-				string downFile = RunData.pDownPath + "Advert\\" + fileName;
+				string downFile = RunData.pDownPath + "Advert" + Path.DirectorySeparatorChar + fileName;
 					
 				//File not exist.
 				if (!File.Exists(downFile)) { return false; }
@@ -357,7 +357,7 @@ namespace TorreRel
 
 			string[] tag = pictureBox.Tag.ToString().Split('|');
 			string[] strItem = tag[index].Split(',');
-			string picFile = RunData.pDownPath + "advert\\" + strItem[0];
+			string picFile = RunData.pDownPath + "Advert" + Path.DirectorySeparatorChar + strItem[0];
 			if (File.Exists(picFile)) 
 			{
 				// The image is replaced only when the file exists. The cursor still follows the

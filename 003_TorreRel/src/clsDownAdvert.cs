@@ -64,7 +64,7 @@ namespace TorreRel
 					strFile=pPictureFileName[i].ToString();		
 					arrStrFile=strFile.Split(new char[1]{'|'});			
 				
-					strFilePath=RunData.pDownPath+"advert\\"+arrStrFile[0];
+					strFilePath=RunData.pDownPath+"Advert"+Path.DirectorySeparatorChar+arrStrFile[0];
 					arrStrFilePath=strFilePath.Split(new char[1]{','});
 					if(System.IO.File.Exists(arrStrFilePath[0])==false)
 						break;
@@ -257,20 +257,20 @@ namespace TorreRel
 			if(srcFilePath=="")
 				return true;
 
-			string localFilePath=RunData.pDownPath+"\\Advert";			
+			string localFilePath=RunData.pDownPath+"Advert";			
 			string[] arrFile=System.IO.Directory.GetFiles(srcFilePath);
 			for(int i=0;i>=0 && i<arrFile.Length;i++)
 			{
 				int intPos=arrFile[i].LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1;
 				string strFileName=arrFile[i].ToString().Substring(intPos);
 				
-				string copiedFilePath=localFilePath+"\\"+strFileName;
+				string copiedFilePath=localFilePath+Path.DirectorySeparatorChar+strFileName;
 
 				try
 				{
 					if(System.IO.Directory.Exists(copiedFilePath)==false)
 						System.IO.Directory.CreateDirectory(localFilePath);                    
-					copiedFilePath=localFilePath+"\\"+strFileName;
+					copiedFilePath=localFilePath+Path.DirectorySeparatorChar+strFileName;
 					System.IO.File.Copy(arrFile[i],copiedFilePath,true);
 				}
 				catch

@@ -741,6 +741,7 @@ namespace TorreRel
             this.label4.Text = "";
             // The form opens on the channel-list tab, which loads the tree straight away.
             this.CallFun1();
+            this.GetServerAdvertInfo();
         }
         private void InitRes()
         {
@@ -784,6 +785,7 @@ namespace TorreRel
         private void GetServerAdvertInfo()
         {
             picAD.Tag = "";
+            picAD.Visible = true;
             ArrayList AdvertObj = new ArrayList();
             AdvertObj.Add(picAD);
             String PurFileName = "ChannelForm.Advert.File";

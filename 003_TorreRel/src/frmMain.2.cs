@@ -96,6 +96,7 @@ namespace TorreRel
 		private bool _isConnected;
 		private string _callNo = "";
 		private string _callTime = "";
+		private int _adIndex;
 		private frmShowVideo _frmShowVideo;
 
 		//网守注册及来电监听端口
@@ -176,8 +177,13 @@ namespace TorreRel
 			LoadLinkman();
 			LoadChannel();
 
+			//广告:主广告及各页的辅助广告
+			InfoAdvert.GetAdvertInfo();
+			InfoAdvert.ShowMainAdvert(new ArrayList(new PictureBox[] { picMovie, picAD }));
+
 			timerState.Enabled = true;
 			timerRefresh.Enabled = true;
+			timerAD.Enabled = true;
 		}
 
 		private void InitRes()
@@ -693,6 +699,7 @@ namespace TorreRel
 
 		private void pnlPageRight_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			ShowAdvertPage(_adIndex + 1);
 		}
 
 		private void pnlPageLeft_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -701,6 +708,7 @@ namespace TorreRel
 
 		private void pnlPageLeft_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			ShowAdvertPage(_adIndex - 1);
 		}
 		#endregion
 
@@ -1415,12 +1423,32 @@ namespace TorreRel
 		#endregion
 
 		#region 广告
+		/// <summary>
+		/// 显示第index页的辅助广告(picAD.Tag中以'|'分隔的各项),并显示翻页按钮.
+		/// </summary>
+		private void ShowAdvertPage(int index)
+		{
+			if(picAD.Tag == null || picAD.Tag.ToString() == "")
+			{
+				return;
+			}
+			int count = picAD.Tag.ToString().Split('|').Length;
+			_adIndex = (index % count + count) % count;
+			InfoAdvert.ShowADPicture(picAD, _adIndex);
+			//翻页按钮在按键栏两端的按键上
+			pnlVoMail.Enabled = true;
+			pnlPageLeft.Visible = true;
+			pnlPageRight.Visible = true;
+		}
+
 		private void timerAD_Tick(object sender, System.EventArgs e)
 		{
+			ShowAdvertPage(_adIndex + 1);
 		}
 
 		private void picAD_Click(object sender, System.EventArgs e)
 		{
+			InfoAdvert.OpenLink(picAD, _adIndex);
 		}
 		#endregion
 

@@ -357,6 +357,8 @@ namespace TorreRel
 			InitRes();
 			InitPanel();
 			SetButtonState(ServerItem.SelfServer);
+			InfoAdvert.ShowAdvert(2, new System.Collections.ArrayList(new PictureBox[] { picAD }), "SelfServerForm.Advert.File",
+				new System.Collections.ArrayList(new string[] { "SelfServerForm.Button1.SubAdvert" }));
 		}
 
 		private void InitRes()

@@ -14,6 +14,9 @@ Served here:
   /<name>.rar       the folder <files>/<name>/ packed on each request as zip data under the .rar name
                     (also under //advert//<name>.rar, as the advert download asks for it)
   /photo/<name>     the services' pictures (photo/)
+  /ad/..., /vip/... the adverts' and the browse button's pages: plain pages
+  advert3.ini       the adverts (ini/), whose pictures the advert archives of files/ hold, dated
+                    as their entries say
   Public.Link       the service endpoints: each request names its endpoint by &wz_OperateMethod=<N>
                     (the number elrinix3.ini gives the endpoint's *.Url template) and carries the
                     user's password wrapped in the request codes (protocol.md §3.3), which must match
@@ -42,7 +45,7 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 HERE = os.path.dirname(os.path.abspath(__file__))
 
 
-INI_FILES = ("redvipch3.ini", "infores3.ini", "elrinix3.ini")
+INI_FILES = ("redvipch3.ini", "infores3.ini", "elrinix3.ini", "advert3.ini")
 
 
 def int32(v):
@@ -170,6 +173,16 @@ class Service:
                 return f.read()
         return None
 
+    def advert_dates(self):
+        """The date of each advert picture, from its advert3.ini entries (file,link,yyyy-MM-dd[,action])."""
+        dates = {}
+        for line in self.ini("advert3.ini").split("\n"):
+            for entry in line.partition("=")[2].split("|"):
+                fields = entry.strip().split(",")
+                if len(fields) >= 3:
+                    dates[fields[0]] = tuple(int(x) for x in fields[2].split("-")) + (0, 0, 0)
+        return dates
+
     def download(self, path):
         """Bytes of a download named by the URL path, or None when there is no such file."""
         name = path.replace("\\", "/").strip("/").split("/")[-1]
@@ -181,7 +194,7 @@ class Service:
         if name.lower().endswith(".rar"):
             folder = os.path.join(self.files, name[:-4])
             if os.path.isdir(folder):
-                return pack(folder)
+                return pack(folder, dates=self.advert_dates())
             wanted = PROGRAM_FILES.get(name[:-4].lower())
             if wanted and self.program and os.path.isdir(self.program):
                 return pack(self.program, wanted)
@@ -625,15 +638,19 @@ PROGRAM_FILES = {
 }
 
 
-def pack(folder, wanted=None):
-    """Zip data of every file under folder, paths relative to it; with wanted, of its own files that it names."""
+def pack(folder, wanted=None, dates=None):
+    """Zip data of every file under folder, paths relative to it; with wanted, of its own files that it names.
+    A file named in dates gets that date (the advert pictures are dated as their entries say)."""
     buf = io.BytesIO()
     with zipfile.ZipFile(buf, "w", zipfile.ZIP_DEFLATED) as z:
         for root, _, names in os.walk(folder):
             for n in sorted(names):
                 full = os.path.join(root, n)
                 if wanted is None or (root == folder and wanted(n)):
-                    z.write(full, os.path.relpath(full, folder))
+                    info = zipfile.ZipInfo.from_file(full, os.path.relpath(full, folder))
+                    info.date_time = (dates or {}).get(n, info.date_time)
+                    with open(full, "rb") as f:
+                        z.writestr(info, f.read(), zipfile.ZIP_DEFLATED)
     return buf.getvalue()
 
 
@@ -661,6 +678,9 @@ class Handler(BaseHTTPRequestHandler):
         if url.hostname and url.hostname.startswith("pay."):
             # The payment service: a plain page that never takes a payment.
             return self.reply(200, self.service.text("<html><body>支付未完成: 未支付.</body></html>"), "text/html")
+        if path.startswith(("/ad/", "/vip/")):
+            # The adverts' and the browse button's pages: an ad service, kept plain.
+            return self.reply(200, self.service.text("<html><body>%s</body></html>" % path), "text/html")
         if url.path == self.service.endpoint:
             code, text = self.service.call(url.query)
             return self.reply(code, self.service.text(text), "text/plain")
