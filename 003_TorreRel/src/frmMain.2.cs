@@ -112,6 +112,8 @@ namespace TorreRel
 		{
 			if(disposing)
 			{
+				//Mono leaves a docked tray icon's window behind when the icon is disposed while shown
+				GarlaRelIcon.Visible = false;
 				if(components != null)
 				{
 					components.Dispose();

@@ -150,6 +150,7 @@ namespace TorreRel.Tests
 		public void MinimizedToTheTrayAndClosed()
 		{
 			main = Session.MainWindow();
+			Assert.Same(Get<NotifyIcon>("NotifyOn").Icon, Get<NotifyIcon>("GarlaRelIcon").Icon);
 			Pump.Call(main, "picMin_MouseDown", null, null);
 			Assert.False(main.Visible);
 			Pump.Call(main, "GarlaRelIcon_DoubleClick", null, null);
