@@ -363,6 +363,11 @@ namespace TorreRel
 				return false;
 			}
 		}
+		//检测手机号码:13开头的11位数字
+		public static bool IsMobileNo(string strValue)
+		{
+			return strValue.Length == 11 && strValue.StartsWith("13") && IsInt(strValue);
+		}
 		/// <summary>
 		/// 获取频道文件名.
 		/// </summary>

@@ -212,10 +212,8 @@ namespace TorreRel
 			labShowNo.Visible = false;
 			this.KeyPreview = true;
 
-			lvwChannel.View = View.Details;
-			lvwChannel.Columns.Add("", lvwChannel.Width - 4, HorizontalAlignment.Left);
-			lvwLinkman.View = View.Details;
-			lvwLinkman.Columns.Add("", lvwLinkman.Width - 4, HorizontalAlignment.Left);
+			RunData.SetColumns(lvwChannel, "");
+			RunData.SetColumns(lvwLinkman, "");
 
 			ContextMenu menu = new ContextMenu();
 			menu.MenuItems.Add(InfoLang.GetResData("frmMain.Menu1"), new EventHandler(AddLinkman));
@@ -723,18 +721,9 @@ namespace TorreRel
 			string strResult = RunData.SetLinkmanData("", "");
 			lvwLinkman.Items.Clear();
 			lnkRefresh.Enabled = true;
-			string[] strRs = strResult.Replace("\n", "").Split('\r');
-			if(strRs[0].Split('|')[0] != "200")
+			foreach(string row in RunData.GetRows(strResult))
 			{
-				return;
-			}
-			for(int i = 1; i < strRs.Length; i++)
-			{
-				if(strRs[i] == "")
-				{
-					continue;
-				}
-				string number = strRs[i].Split('|')[0];
+				string number = row.Split('|')[0];
 				ListViewItem item = lvwLinkman.Items.Add(number, 0);
 				item.Tag = number;
 			}
@@ -813,14 +802,9 @@ namespace TorreRel
 		{
 			string strResult = RunData.GetTopChannelData();
 			lvwChannel.Items.Clear();
-			string[] strRs = strResult.Replace("\n", "").Split('\r');
-			for(int i = 1; i < strRs.Length; i++)
+			foreach(string row in RunData.GetRows(strResult))
 			{
-				if(strRs[i] == "")
-				{
-					continue;
-				}
-				string[] w = strRs[i].Split('|');
+				string[] w = row.Split('|');
 				lvwChannel.Items.Add(w[1], 0).Tag = w[0];
 			}
 			if(lvwChannel.Items.Count == 0)

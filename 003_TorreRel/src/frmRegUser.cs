@@ -210,7 +210,7 @@ namespace TorreRel
 		private bool CheckMobileNo()
 		{
 			string mobileNo = txtMobileNo.Text.Trim();
-			if(mobileNo.Length != 11 || !mobileNo.StartsWith("13") || !RunData.IsInt(mobileNo))
+			if(!RunData.IsMobileNo(mobileNo))
 			{
 				RunData.ShowMsg(InfoLang.GetResData("frmSMSGroupUser.Msg2"));
 				txtMobileNo.Focus();

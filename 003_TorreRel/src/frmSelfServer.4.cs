@@ -270,37 +270,31 @@ namespace TorreRel
 			pSubLabel = null;
 			if(item == ServerItem.SelfServer)
 			{
-				pSubItemPnl = pnlServer;
+				ShowSubItem(pnlServer, 1);
 			}
 			if(item == ServerItem.PhoneSet)
 			{
-				pSubItemPnl = pnlSetting;
+				ShowSubItem(pnlSetting, 6);
 			}
 			if(item == ServerItem.Meeting)
 			{
-				pSubItemPnl = pnlMeet;
+				ShowSubItem(pnlMeet, 10);
 			}
 			if(item == ServerItem.SMS)
 			{
 				pnlSMSSend.Visible = true;
 				pSubContentPnl = pnlSMSSend;
 			}
-			if(pSubItemPnl != null)
-			{
-				pSubItemPnl.Visible = true;
-			}
-			if(item == ServerItem.SelfServer)
-			{
-				CallSubServerItem(1);
-			}
-			if(item == ServerItem.PhoneSet)
-			{
-				CallSubServerItem(6);
-			}
-			if(item == ServerItem.Meeting)
-			{
-				CallSubServerItem(10);
-			}
+		}
+
+		/// <summary>
+		/// 显示栏目的子菜单并打开其默认页面.
+		/// </summary>
+		private void ShowSubItem(Panel subItem, int serverType)
+		{
+			pSubItemPnl = subItem;
+			subItem.Visible = true;
+			CallSubServerItem(serverType);
 		}
 
 		private void pnlServer1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)

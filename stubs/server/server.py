@@ -385,6 +385,11 @@ def services(self):
                 yield ch, col, service
 
 
+def own_service(self, user, number):
+    """The user's rented service of that number, or None."""
+    return next((s for _, _, s in services(self) if s["number"] == number and s.get("owner") == user["number"]), None)
+
+
 def rent_channel(self, user, q):
     """A rented column gets a new service of the user's: it is open at once, paused until started."""
     ch = find(self.data["channels"], q.get("wz_ChannelId"))
@@ -404,7 +409,7 @@ def rent_channel(self, user, q):
 
 def upload_file(self, user, q, body=b"", boundary=b"-"):
     """The picture of a rented service (wz_Id): the one part of the multipart body."""
-    service = next((s for _, _, s in services(self) if s["number"] == q.get("wz_Id") and s.get("owner") == user["number"]), None)
+    service = own_service(self, user, q.get("wz_Id"))
     start = body.find(b"\r\n\r\n")
     if service is None or start < 0:
         return answer("201", "上传失败.")
@@ -422,7 +427,7 @@ def my_channels(self, user, q):
 
 def channel_state(self, user, q):
     """wz_Flag 1 starts the live broadcast of one of the user's services, 0 pauses it."""
-    service = next((s for _, _, s in services(self) if s["number"] == q.get("wz_NetworkNumber") and s.get("owner") == user["number"]), None)
+    service = own_service(self, user, q.get("wz_NetworkNumber"))
     if service is None or q.get("wz_Flag") not in ("0", "1"):
         return answer("201", "频道状态设置失败.")
     service["live"] = q["wz_Flag"]
