@@ -8,8 +8,8 @@ if [ -z "$DISPLAY" ]; then
 		for i in 1 2 3 4 5 6 7 8 9 10; do xdpyinfo >/dev/null 2>&1 && break; sleep 0.5; done
 		openbox >/dev/null 2>&1 &
 		# A system tray for the program's tray icon, where trayer is installed.
-		command -v trayer >/dev/null && trayer --edge top --align right --widthtype pixel --width 100 --height 24 \
-			--transparent false --tint 0xffffff >/dev/null 2>&1 &
+		(command -v trayer >/dev/null && trayer --edge top --align right --widthtype pixel --width 100 --height 24 \
+			--transparent false --tint 0xffffff) >/dev/null 2>&1 &
 		sleep 1
 	fi
 fi

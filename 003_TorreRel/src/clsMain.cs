@@ -75,7 +75,7 @@ namespace TorreRel
 			RunData.GetPublicLink(false);
 				
 			//进入系统
-			frmLogin frmInfo=new frmLogin();
+			using frmLogin frmInfo=new frmLogin();
 			if(frmInfo.ShowDialog()!=DialogResult.OK)
 				return;	
 						

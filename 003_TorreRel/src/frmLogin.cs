@@ -544,7 +544,7 @@ namespace TorreRel
 			timer1.Enabled = false;
 			this.BackColor = RunData.pBackColor1;
 			picLogo.Image = RunData.GetImageFromRes("Logo1");
-			frmRegUser winRegUser = new frmRegUser();
+			using frmRegUser winRegUser = new frmRegUser();
 			// Only a Yes result fills in the new number and password. These assignments stop the
 			// auto-login timer.
 			if(winRegUser.ShowDialog() == DialogResult.Yes)

@@ -742,7 +742,7 @@ namespace TorreRel
 
 		private void AddLinkman(object sender, System.EventArgs e)
 		{
-			frmAddLinkman frmAdd = new frmAddLinkman();
+			using frmAddLinkman frmAdd = new frmAddLinkman();
 			if(frmAdd.ShowDialog() != DialogResult.OK)
 			{
 				return;

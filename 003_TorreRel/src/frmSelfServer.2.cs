@@ -296,7 +296,7 @@ namespace TorreRel {
     }
 
     private void AddSMSGroupButton_Click(object sender, System.EventArgs e) {
-      frmSMSGroup wfrm = new frmSMSGroup(lvwSMSGroup, BasOperate.Insert, "");
+      using frmSMSGroup wfrm = new frmSMSGroup(lvwSMSGroup, BasOperate.Insert, "");
       if (wfrm.ShowDialog() != DialogResult.OK) {
         return;
       }
@@ -321,7 +321,7 @@ namespace TorreRel {
         return;
       }
       ListViewItem item = lvwSMSGroup.SelectedItems[0];
-      frmSMSGroupUser wfrm = new frmSMSGroupUser(lvwSMSGroupUser, BasOperate.Insert, item.Text, "", "");
+      using frmSMSGroupUser wfrm = new frmSMSGroupUser(lvwSMSGroupUser, BasOperate.Insert, item.Text, "", "");
       if (wfrm.ShowDialog() != DialogResult.OK) {
         return;
       }
@@ -645,7 +645,7 @@ namespace TorreRel {
 
     private void lnkWeb_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) {
 
-      frmAmount frm = new frmAmount();
+      using frmAmount frm = new frmAmount();
       if (frm.ShowDialog() != DialogResult.OK) {
         return;
       }
@@ -665,7 +665,7 @@ namespace TorreRel {
         return;
       }
       string tOldName = lvwSMSGroup.SelectedItems[0].Text;
-      frmSMSGroup wfrm = new frmSMSGroup(lvwSMSGroup, BasOperate.Update, tOldName);
+      using frmSMSGroup wfrm = new frmSMSGroup(lvwSMSGroup, BasOperate.Update, tOldName);
       if (wfrm.ShowDialog() != DialogResult.OK) {
         return;
       }

@@ -83,7 +83,7 @@ namespace TorreRel
 				return;
 			}
 			ListViewItem item = lvwSMSGroupUser.SelectedItems[0];			
-			frmSMSGroupUser frmAdd = new frmSMSGroupUser(lvwSMSGroupUser,BasOperate.Update,item.Text,item.SubItems[1].Text,item.Text);			
+			using frmSMSGroupUser frmAdd = new frmSMSGroupUser(lvwSMSGroupUser,BasOperate.Update,item.Text,item.SubItems[1].Text,item.Text);			
 			if(frmAdd.ShowDialog() != DialogResult.OK)
 			{
 				return;
@@ -269,7 +269,7 @@ namespace TorreRel
 
 		private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			frmAmount frmReg = new frmAmount();
+			using frmAmount frmReg = new frmAmount();
 			if(frmReg.ShowDialog() != DialogResult.OK)
 			{
 				return;

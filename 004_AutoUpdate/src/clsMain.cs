@@ -36,7 +36,7 @@ namespace  AutoUpdate
 					return ;
 				}
 			}
-			frmMain fmDown=new frmMain();
+			using frmMain fmDown=new frmMain();
 			if((fmDown.ShowDialog()==System.Windows.Forms.DialogResult.OK)&&
 				(RunData.pExeFileName!=""))
 			{

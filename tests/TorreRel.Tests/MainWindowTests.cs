@@ -60,15 +60,19 @@ namespace TorreRel.Tests
 		/// <summary>Adds a contact through the contact list's menu and frmAddLinkman.</summary>
 		System.Collections.Generic.List<string> AddContact(string number)
 		{
-			return Dialogs.Answer(() => Get<ListView>("lvwLinkman").ContextMenu.MenuItems[0].PerformClick(), onForm: f =>
+			Form dialog = null;
+			var boxes = Dialogs.Answer(() => Get<ListView>("lvwLinkman").ContextMenu.MenuItems[0].PerformClick(), onForm: f =>
 			{
 				if (!(f is frmAddLinkman)) return;
+				dialog = f;
 				var box = Pump.Field<TextBox>(f, "txtPhoneNo");
 				// A number the window refused stays in it: then it is cancelled.
 				bool refused = box.Text == number;
 				box.Text = number;
 				Pump.Field<Button>(f, refused ? "ExitButton" : "OKButton").PerformClick();
 			});
+			Assert.True(dialog.IsDisposed);
+			return boxes;
 		}
 
 		[Fact]

@@ -194,21 +194,28 @@ namespace TorreRel.Tests
 		[Fact]
 		public void PaymentAsksAnAmountThenOpensThePaymentPage()
 		{
+			Form amount = null;
 			var boxes = Dialogs.Answer(() => Pump.Call(self, "lnkWeb_LinkClicked", null, null), onForm: f =>
 			{
 				if (!(f is frmAmount)) return;
+				amount = f;
 				var box = Pump.Field<TextBox>(f, "txtAmount");
 				box.Text = box.Text == "" ? "abc" : "50";
 				Pump.Field<Button>(f, "OKButton").PerformClick();
 			});
 			Assert.Equal(new[] { "提示: 充值金额必须是大于0的数字." }, boxes);
+			Assert.True(amount.IsDisposed);
 			Assert.True(Pump.Until(() => server.Logged("pay.voiceapp.example/pay.aspx?user=91009123&amount=50")));
 		}
 
-		/// <summary>Runs action, filling each dialog of type T that it opens with fill.</summary>
+		/// <summary>Runs action, filling each dialog of type T that it opens with fill; the dialog must be disposed
+		/// by then, since one left to the finalizer is laid out there with its fonts already finalized.</summary>
 		List<string> WithDialog<T>(Action action, Action<T> fill, DialogResult answer = DialogResult.OK) where T : Form
 		{
-			return Dialogs.Answer(action, answer, f => { if (f is T) fill((T)f); }).Select(b => b.Substring(b.IndexOf(": ") + 2)).ToList();
+			T dialog = null;
+			var boxes = Dialogs.Answer(action, answer, f => { if (f is T) fill(dialog = (T)f); }).Select(b => b.Substring(b.IndexOf(": ") + 2)).ToList();
+			Assert.True(dialog.IsDisposed);
+			return boxes;
 		}
 
 		[Fact]
@@ -326,6 +333,8 @@ namespace TorreRel.Tests
 			groups.Items[1].Selected = true;
 			Assert.Empty(Edit<frmSMSGroupUser>("AddGroupUserButton", "13911112222", "张三"));
 			Assert.Equal(new[] { "手机号码必须是以13开头的11位数字." }, Edit<frmSMSGroupUser>("AddGroupUserButton", "1391111222", "李四"));
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			Assert.Empty(Edit<frmSMSGroupUser>("AddGroupUserButton", "13933334444", "李四"));
 			Assert.Equal(new[] { "该手机号码已经在组中." }, Edit<frmSMSGroupUser>("AddGroupUserButton", "13933334444", "王五"));
 			members.Items[0].Selected = true;
