@@ -219,7 +219,8 @@ namespace TorreRel
 			menu.MenuItems.Add(InfoLang.GetResData("frmMain.Menu1"), new EventHandler(AddLinkman));
 			menu.MenuItems.Add(InfoLang.GetResData("frmMain.Menu2"), new EventHandler(RemoveLinkman));
 			lvwLinkman.ContextMenu = menu;
-			lnkRefresh.LinkClicked += new LinkLabelLinkClickedEventHandler(lnkRefresh_LinkClicked);
+			// Click, not LinkClicked: Mono finds no link in a label lower than its font (148x12).
+			lnkRefresh.Click += new EventHandler(lnkRefresh_Click);
 		}
 
 		private void frmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e)
@@ -729,7 +730,7 @@ namespace TorreRel
 			}
 		}
 
-		private void lnkRefresh_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void lnkRefresh_Click(object sender, System.EventArgs e)
 		{
 			LoadLinkman();
 		}

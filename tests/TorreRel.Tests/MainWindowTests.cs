@@ -93,8 +93,10 @@ namespace TorreRel.Tests
 			Assert.Equal("91009200", main.pKeyString);
 			Dialogs.Answer(() => list.ContextMenu.MenuItems[1].PerformClick(), DialogResult.Yes);
 			Assert.Equal(new[] { "91009124" }, Texts(list));
-			Pump.Call(main, "lnkRefresh_LinkClicked", null, null);
-			Assert.Equal(new[] { "91009124" }, Texts(list));
+			// Changed on the server behind the list's back, then a click on the refresh link (a Click: see frmMain).
+			RunData.SetLinkmanData("0", "91009200");
+			Pump.Call(Get<LinkLabel>("lnkRefresh"), "OnClick", EventArgs.Empty);
+			Assert.Equal(new[] { "91009124", "91009200" }, Texts(list));
 		}
 
 		[Fact]
