@@ -47,6 +47,8 @@ namespace TorreRel.Tests
 		{
 			Assert.True(Get<Panel>("pnlApply").Visible);
 			Assert.StartsWith("语音频道是VIP话机上的语音信息服务平台", Content("pnlVoChannel"));
+			Assert.StartsWith("平台特点:", Content("pnlChannel2"));
+			Assert.StartsWith("其它特色:", Content("pnlChannel3"));
 			Assert.Equal(InfoRes.GetChannelAboutUS(), Content("pnlChannel4"));
 			Assert.StartsWith("关于我们:", Content("pnlChannel4"));
 			Assert.Equal(InfoRes.GetChannelApply(), Content("pnlApply"));
