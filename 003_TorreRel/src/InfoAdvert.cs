@@ -29,10 +29,17 @@ namespace TorreRel
 		/// </summary>
 		public static void GetAdvertInfo()
 		{
-			// Each server fetch starts from the initial link, and the public link is fetched again
-			// once the advert data is read.
-			RunData.pPublicLink = RunData.pInitLink;
-			pInfoAdvertData = RunData.GetSvrRunData("advert3.ini");
+			// The initial links are tried one at a time until one answers, as for the language files,
+			// and the public link is fetched again once the advert data is read.
+			foreach (string link in RunData.pInitLink.Split('|'))
+			{
+				RunData.pPublicLink = link;
+				pInfoAdvertData = RunData.GetSvrRunData("advert3.ini");
+				if (pInfoAdvertData != null && pInfoAdvertData != "")
+				{
+					break;
+				}
+			}
 			RunData.GetPublicLink(true);
 
 			// An empty download is stored as null, so callers only need to test for null.

@@ -693,9 +693,9 @@ class Handler(BaseHTTPRequestHandler):
             body = self.service.photo(path[len("/photo/"):])
             if body is not None:
                 return self.reply(200, body, "image/jpeg")
-        if "/ini/" in path:
+        if path.startswith("/ini/") and "/" not in path[len("/ini/"):]:
             # After login every request ends in &wz_add=<code>, file names too.
-            text = self.service.ini(path.rsplit("/", 1)[-1].split("&", 1)[0])
+            text = self.service.ini(path[len("/ini/"):].split("&", 1)[0])
             if text is not None:
                 return self.reply(200, self.service.text(text), "text/plain")
         body = self.service.download(url.path)

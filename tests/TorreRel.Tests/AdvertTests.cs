@@ -46,6 +46,7 @@ namespace TorreRel.Tests
 			string sub1 = Path.Combine(work, "DownLoad", "Advert", "sub1.jpg");
 			Assert.Equal(new DateTime(2026, 12, 1), File.GetLastWriteTime(sub1));
 			Assert.Equal(2, server.Count("//advert//mainad.rar"));
+			Assert.True(server.Logged("GET http://www1.voiceapp.example/ini/advert3.ini"));
 
 			Pump.Call(main, "timerAD_Tick", null, null);
 			Assert.Equal(1, Get<int>("_adIndex"));
