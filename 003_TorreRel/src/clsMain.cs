@@ -141,8 +141,10 @@ namespace TorreRel
 			vipUpdateP.StartInfo.Arguments="\""+libePath.Replace("\"","")+"\" "+currPath+" \""+nextPath+"\"";
 			vipUpdateP.StartInfo.UseShellExecute=false;
 			vipUpdateP.StartInfo.RedirectStandardInput=true;
-			vipUpdateP.StartInfo.RedirectStandardOutput=true;
-			vipUpdateP.StartInfo.RedirectStandardError=true;
+			// VIPUpdate outlives this program: its output is not tied to a pipe that closes with it (under Mono
+			// a write to it, such as X11's locale warning, ends VIPUpdate).
+			vipUpdateP.StartInfo.RedirectStandardOutput=false;
+			vipUpdateP.StartInfo.RedirectStandardError=false;
 			vipUpdateP.StartInfo.CreateNoWindow=true;
 			vipUpdateP.Start();			
 		}
