@@ -51,6 +51,8 @@ namespace ActiveXStandIn
 			try
 			{
 				listener = new TcpListener(IPAddress.Loopback, (ushort)port);
+				// The calls this end point closed linger in TIME_WAIT on the port, which would refuse the bind.
+				listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
 				listener.Start();
 			}
 			catch (SocketException)
