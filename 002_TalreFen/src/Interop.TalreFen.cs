@@ -130,6 +130,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 // The count is captured before any removal. A value of 1 means the helper about to
                 // be removed is the last one.
                 int nCount = this.m_aEventSinkHelpers.Count;
@@ -289,6 +293,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int nCount = this.m_aEventSinkHelpers.Count;
                 for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
                 {
@@ -591,6 +599,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 // The count covers helpers of every event kind. With a Click and a MouseUp handler
                 // attached, removing MouseUp sees nCount 2, so the connection point stays open for
                 // Click.
@@ -641,6 +653,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int nCount = this.m_aEventSinkHelpers.Count;
                 for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
                 {
@@ -684,6 +700,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int nCount = this.m_aEventSinkHelpers.Count;
                 for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
                 {
@@ -727,6 +747,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int nCount = this.m_aEventSinkHelpers.Count;
                 for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
                 {
@@ -770,6 +794,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int nCount = this.m_aEventSinkHelpers.Count;
                 for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
                 {
@@ -813,6 +841,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int nCount = this.m_aEventSinkHelpers.Count;
                 for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
                 {
@@ -856,6 +888,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int nCount = this.m_aEventSinkHelpers.Count;
                 for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
                 {
@@ -899,6 +935,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int nCount = this.m_aEventSinkHelpers.Count;
                 for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
                 {
@@ -942,6 +982,10 @@ namespace TalreFen
         {
             lock(this)
             {
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int nCount = this.m_aEventSinkHelpers.Count;
                 for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
                 {

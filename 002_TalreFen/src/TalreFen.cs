@@ -191,6 +191,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				// The count is taken before RemoveAt. The loop breaks right after the removal, so
 				// the stale count never indexes past the shortened list.
 				int count = m_aEventSinkHelpers.Count;
@@ -238,6 +240,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				int count = m_aEventSinkHelpers.Count;
 				for(int i = 0; i < count; i++)
 				{
@@ -279,6 +283,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				int count = m_aEventSinkHelpers.Count;
 				for(int i = 0; i < count; i++)
 				{
@@ -320,6 +326,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				int count = m_aEventSinkHelpers.Count;
 				for(int i = 0; i < count; i++)
 				{
@@ -361,6 +369,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				int count = m_aEventSinkHelpers.Count;
 				for(int i = 0; i < count; i++)
 				{
@@ -402,6 +412,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				int count = m_aEventSinkHelpers.Count;
 				for(int i = 0; i < count; i++)
 				{
@@ -443,6 +455,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				int count = m_aEventSinkHelpers.Count;
 				for(int i = 0; i < count; i++)
 				{
@@ -484,6 +498,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				int count = m_aEventSinkHelpers.Count;
 				for(int i = 0; i < count; i++)
 				{
@@ -525,6 +541,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				int count = m_aEventSinkHelpers.Count;
 				for(int i = 0; i < count; i++)
 				{
@@ -566,6 +584,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				int count = m_aEventSinkHelpers.Count;
 				for(int i = 0; i < count; i++)
 				{
@@ -607,6 +627,8 @@ namespace TalreFen
 		{
 			lock(this)
 			{
+				if(m_aEventSinkHelpers == null)
+					return;
 				int count = m_aEventSinkHelpers.Count;
 				for(int i = 0; i < count; i++)
 				{

@@ -44,6 +44,18 @@ namespace TorreRel.Tests
 		}
 
 		[Fact]
+		public void EventProvidersIgnoreARemoveWithNoHandlerAdded()
+		{
+			foreach (string name in new[] { "TalreFen._DEndPointEvents_EventProvider", "TalreFen._DAudioPlayerEvents_EventProvider" })
+			{
+				Type type = typeof(VISCallEndReason).Assembly.GetType(name);
+				object provider = Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+					null, new object[] { null }, null);
+				type.GetMethod(name.Contains("EndPoint") ? "remove_OnAnswerCall" : "remove_OnVolumeChange").Invoke(provider, new object[] { null });
+			}
+		}
+
+		[Fact]
 		public void EndPointRegistersCallsAndHangsUp()
 		{
 			var endPoint = EndPoint();
