@@ -138,8 +138,8 @@ namespace AutoUpdate
 			int y1=1;
 			int x2=429;
 			int y2=1;
-			System.Drawing.Graphics myGraphic=this.CreateGraphics();
-			System.Drawing.Pen myPen=new System.Drawing.Pen(System.Drawing.Color.Black,1);
+			using System.Drawing.Graphics myGraphic=this.CreateGraphics();
+			using System.Drawing.Pen myPen=new System.Drawing.Pen(System.Drawing.Color.Black,1);
 			myGraphic.DrawLine(myPen,x1,y1,x2,y2);
 			myGraphic.DrawLine(myPen,x1,y1,x1,y1+1);
 			myGraphic.DrawLine(myPen,x1-2,y1+1,x1-1,y1+1);
@@ -204,7 +204,7 @@ namespace AutoUpdate
 			string localFile=RunData.pDownPath+fileName;
 			string remoteFile=RunData.pUriAddress+"/"+fileName;
 			GetFileSize(remoteFile);
-			System.Net.WebClient myClient=new System.Net.WebClient();
+			using System.Net.WebClient myClient=new System.Net.WebClient();
 			myClient.Credentials=System.Net.CredentialCache.DefaultCredentials;
 			System.IO.FileStream myFile;
 			try
@@ -218,8 +218,8 @@ namespace AutoUpdate
 			}
 			try
 			{
-				System.IO.Stream myStream=myClient.OpenRead(remoteFile);
-				System.IO.BinaryReader myReader=new System.IO.BinaryReader(myStream);
+				using System.IO.Stream myStream=myClient.OpenRead(remoteFile);
+				using System.IO.BinaryReader myReader=new System.IO.BinaryReader(myStream);
 				int downSize=0;
 				byte[] buffer=new byte[bufferSize];
 				int leftSize;
@@ -241,7 +241,7 @@ namespace AutoUpdate
 					leftSize=pDownFileSize-downSize;
 					if(leftSize>=0)
 						RunData.ShowLabel(labPrompt,"正在下载文件,剩余"+leftSize.ToString()+"KB,请稍候...");
-					else
+					else if(pDownFileSize>0)
 						RunData.ShowLabel(labPrompt,"程序下载完成.");
 					if(buffer.Length!=bufferSize)
 						break;
@@ -291,7 +291,13 @@ namespace AutoUpdate
 			while(!myProcess.HasExited)
 			{
 			}
+			int exitCode=myProcess.ExitCode;
 			myProcess.Close();
+			if(exitCode!=0)
+			{
+				RunData.ShowError("文件解压缩失败：解压程序返回"+exitCode+"。");
+				return false;
+			}
 			return true;
 		}
 
@@ -322,7 +328,7 @@ namespace AutoUpdate
 					resName="GarlaRel.resources";
 					if(files[i].ToUpper().IndexOf(resName.ToUpper())!=-1)
 					{
-						strDestDir+="\\Resources";
+						strDestDir=RunData.pRunPath+"\\Resources";
 						if(!System.IO.Directory.Exists(destFile))
 							System.IO.Directory.CreateDirectory(strDestDir);
 						destFile=strDestDir+"\\"+shortName;
@@ -362,7 +368,7 @@ namespace AutoUpdate
 		/// </summary>
 		private string GetFileDir(string fileName)
 		{
-			int pos=fileName.IndexOf(".rar");
+			int pos=fileName.IndexOf(".rar",System.StringComparison.OrdinalIgnoreCase);
 			string strName=fileName.Substring(0,pos);
 			string strDir=RunData.pDownPath+strName;
 			for(string[] dirs=System.IO.Directory.GetDirectories(strDir);dirs.Length!=0;dirs=System.IO.Directory.GetDirectories(dirs[0]))

@@ -56,12 +56,19 @@ namespace TorreRel.Tests
 		}
 
 		[Fact]
-		public void FailedDownloadShowsItsError()
+		public void FailedDownloadOrUnpackShowsItsError()
 		{
 			var boxes = Dialogs.Answer(() => AutoUpdate.clsMain.Main(new[] { "http://update.voiceapp.example", "missing.rar", "/bin/true" }));
 
 			Assert.Single(boxes);
 			Assert.StartsWith("错误: 文件下载失败.原因:", boxes[0]);
+
+			server.AddToArchive("torrerel", "TorreRel.txt", "new program");
+			string rar = Path.Combine(work, "DownLoad", "rar.exe");
+			File.WriteAllText(rar, "#!/bin/sh\nexit 2\n");
+			System.Diagnostics.Process.Start("chmod", "+x \"" + rar + "\"").WaitForExit();
+			boxes = Dialogs.Answer(() => AutoUpdate.clsMain.Main(new[] { "http://update.voiceapp.example", "torrerel.rar", "/bin/true" }));
+			Assert.Equal(new[] { "错误: 文件解压缩失败：解压程序返回2。" }, boxes);
 		}
 	}
 }
