@@ -60,18 +60,16 @@ namespace TorreRel
 				return "";
 			}
 
-			// The lookup is a case-insensitive substring match, so the first line that contains
-			// the key anywhere wins.
+			// The lookup is case-insensitive, and the first line that starts with the key wins.
 			string[] lines = pInfoAdvertData.Split('\n');
 			for (int i=0; i< lines.Length; i++)
 			{
 				//Compare string without case sensitive.
-				if (lines[i].ToUpper().IndexOf(strKey.ToUpper())!=-1)
+				if (lines[i].ToUpper().StartsWith(strKey.ToUpper()))
 				{
 					string str = lines[i] as string;
-					// The key is removed case-sensitively, so a line that matched only by case
-					// keeps the key text in the result.
-					str = str.Replace(strKey, " ");
+					// The key is cut off whatever its case.
+					str = str.Substring(strKey.Length);
 					str = str.Trim();
 					if (str.Length > 0) 
 					{
@@ -146,8 +144,8 @@ namespace TorreRel
 			fileInfo += "|" + GetAdvertFileName("MainForm.Page2.SubAdvert");
 			fileInfo += "|" + GetAdvertFileName("MainForm.Page3.SubAdvert");
 			infoList.Add(fileInfo);
-			// Only the sub-advert entry is checked here, not the main advert entry.
-			if (CheckExistFile(fileInfo))
+			// Both the main advert entry and the sub-advert entries must be cached.
+			if (CheckExistFile(infoList[0] + "|" + fileInfo))
 			{
 				for (int loop=0; loop<pictureBoxList.Count; loop++)
 				{
@@ -268,6 +266,12 @@ namespace TorreRel
 				return 1;
 			}
 
+			// The download parameters are shared, so a download still running ends first.
+			foreach (Thread running in new Thread[] { pThreadMainFile, pThreadChannel, pThreadMyAccount, pThreadSelfServer })
+			{
+				if (running != null) { running.Join(); }
+			}
+
 			//Setting download parameters.
 			clsDownAdvert.pDownFile			= downFile;
 			clsDownAdvert.pDownTimes		= 0;
@@ -302,10 +306,11 @@ namespace TorreRel
 		/// </summary>
 		public static bool CheckExistFile(string fileInfo)
 		{
-			// Every entry needs at least three comma fields, or indexing throws. Each cached file
-			// is valid only if its last write date equals the third field.
+			// An entry without three comma fields (an advert not configured) has no cached file.
+			// Each cached file is valid only if its last write date equals the third field.
 			foreach(string item in fileInfo.Split('|'))
 			{
+				if (item.Split(',').Length < 3) { return false; }
 				string fileName = item.Split(',')[0];
 				string updateDate = item.Split(',')[2];
 				string downFile = RunData.pDownPath + "Advert" + Path.DirectorySeparatorChar + fileName;

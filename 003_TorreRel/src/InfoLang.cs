@@ -25,18 +25,19 @@ namespace TorreRel
 				return "";
 			}
 
-			// Appending '=' keeps a key from matching a longer key that starts with the same text.
+			// Appending '=' keeps a key from matching a longer key that starts with the same text;
+			// matching only at the start of a line keeps it from matching one that ends with it.
 			strKey += "=";
 			string[] lines = pInfoLang.Split('\n');
 			for (int i=0; i< lines.Length; i++)
 			{
 				//Compare string without case sensitive.
-				if (lines[i].ToUpper().IndexOf(strKey.ToUpper())!=-1)
+				if (lines[i].ToUpper().StartsWith(strKey.ToUpper()))
 				{
 					string str = lines[i] as string;
-					// The "key=" part is removed case-sensitively. Unlike InfoAdvert, no separator
+					// The "key=" part is cut off whatever its case. Unlike InfoAdvert, no separator
 					// character follows, so nothing else is dropped.
-					str = str.Replace(strKey, " ");
+					str = str.Substring(strKey.Length);
 					str = str.Trim();
 					if (str.Length > 0) 
 					{

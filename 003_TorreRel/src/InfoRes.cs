@@ -28,7 +28,7 @@ namespace TorreRel
 			//Get query information.
 			int nBegin = pInfoResData.IndexOf(strKey1);
 			int nEnd   = pInfoResData.IndexOf(strKey2);
-			if (nBegin == -1 || nEnd == -1) { return ""; }
+			if (nBegin == -1 || nEnd < nBegin) { return ""; }
 
 			//Get special introduce.
 			int length = nEnd - nBegin;

@@ -32,8 +32,8 @@ namespace TorreRel
 		/// </summary>
 		public static string GetInfoResource(string strKey1, string strKey2)
 		{
-			// This uses the same slicing rules as InfoRes.GetInfoResource, including a throw when
-			// the end tag comes first.
+			// This uses the same slicing rules as InfoRes.GetInfoResource: an end tag that comes
+			// first gives "".
 			if (pInfoVideoData == null || pInfoVideoData == "") 
 			{ 
 				return ""; 
@@ -42,7 +42,7 @@ namespace TorreRel
 			//Get query information.
 			int nBegin = pInfoVideoData.IndexOf(strKey1);
 			int nEnd   = pInfoVideoData.IndexOf(strKey2);
-			if (nBegin == -1 || nEnd == -1) { return ""; }
+			if (nBegin == -1 || nEnd < nBegin) { return ""; }
 
 			//Get special introduce.
 			int length = nEnd - nBegin;

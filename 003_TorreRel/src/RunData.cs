@@ -32,7 +32,7 @@ namespace TorreRel
 		{
 		}
 		[DllImport("winmm.dll")] 
-		public static extern long PlaySound(String lpszName,long hModule,long dwFlags); 
+		public static extern bool PlaySound(String lpszName,IntPtr hModule,int dwFlags); 
 
 		[DllImport("User32.dll",CharSet=CharSet.Auto)]  
 		public static extern int  ShowWindow(IntPtr hwnd,int nCmdShow) ; 
@@ -209,8 +209,8 @@ namespace TorreRel
 			int y1 = 1;
 			int x2 = form.Width-7;
 			int y2 = 1;
-			Graphics g = form.CreateGraphics();
-			Pen p = new Pen(Color.FromArgb(133,150,202),1);
+			using Graphics g = form.CreateGraphics();
+			using Pen p = new Pen(Color.FromArgb(133,150,202),1);
 
 			g.DrawLine(p,x1,y1,x2,y2); 
 
@@ -756,12 +756,12 @@ namespace TorreRel
 			int endPos = strLink.IndexOf("&",begPos+strstr.Length);
 			if(endPos == -1)
 			{
-				strBegPos = strLink.Replace(strstr,"");
+				strBegPos = strLink.Substring(begPos+strstr.Length);
 			}
 			else
 			{
 				strLink = strLink.Substring(0,endPos);
-				strBegPos = strLink.Replace(strstr,"");
+				strBegPos = strLink.Substring(begPos+strstr.Length);
 			}
 			int operateMethod = int.Parse(strBegPos);
 			int lastDigit = int.Parse(pUserNo.Substring(pUserNo.Length-1));
@@ -977,10 +977,10 @@ namespace TorreRel
 			string[] aLine = pRunData.Split('\n');
 			for(int i=0;i<aLine.Length;i++)
 			{
-				if(aLine[i].ToUpper().IndexOf(strKey.ToUpper())!=-1)
+				if(aLine[i].ToUpper().StartsWith(strKey.ToUpper()))
 				{
 					string strtmp = aLine[i];
-					strtmp=strtmp.Replace(strKey," ");
+					strtmp=strtmp.Substring(strKey.Length);
 					strtmp = strtmp.Trim();
 					if(strtmp.Length>0)
 					{
@@ -1431,26 +1431,28 @@ namespace TorreRel
 		//显示线程
 		public static void ShowWebADUrl()
 		{
-			
+			// The banner is driven on its own thread, which also runs CallShowADThread.
+			if(pWebBanner.InvokeRequired) { pWebBanner.Invoke(new MethodInvoker(ShowWebADUrl)); return; }
 			object o = new object();
-			if(pImageLink =="")
+			string imageLink = pImageLink;
+			if(imageLink =="")
 			{
-				pImageLink = pRunPath+"\\Images\\webbanner.jpg";
+				imageLink = pRunPath+"\\Images\\webbanner.jpg";
 			}
 			else
 			{
-				string[] iml = pImageLink.Split('|');
-				if(iml[0]!="200")
+				string[] iml = imageLink.Split('|');
+				if(iml[0]!="200" || iml.Length<4)
 				{
-					pImageLink = pRunPath+"\\Images\\webbanner.jpg";
+					imageLink = pRunPath+"\\Images\\webbanner.jpg";
 				}
 				else
 				{
-					pImageLink =iml[3].ToString();
+					imageLink =iml[3].ToString();
 				}
 			}
 
-            pWebBanner.Navigate(pImageLink, ref o, ref o, ref o, ref o); 
+            pWebBanner.Navigate(imageLink, ref o, ref o, ref o, ref o); 
 
 		}
 
@@ -2332,7 +2334,7 @@ namespace TorreRel
 				return ;
 			}
 									  
-			PlaySound((string)strFileName,0,0);  
+			PlaySound((string)strFileName,IntPtr.Zero,0);  
 		}
 		/// <summary>
 		/// 播放等待音.
@@ -2346,12 +2348,12 @@ namespace TorreRel
 				return ;
 			}
 									  
-			PlaySound((string)strFileName,0,0);  
+			PlaySound((string)strFileName,IntPtr.Zero,0);  
 		}
 
 		public static void StopPlaySound()
 		{
-			PlaySound(null,0,0);  	
+			PlaySound(null,IntPtr.Zero,0);  	
 
 		}
 
@@ -2386,7 +2388,7 @@ namespace TorreRel
 			{
 				return ;
 			}
-			PlaySound((string)strFileName,0,0);  
+			PlaySound((string)strFileName,IntPtr.Zero,0);  
 		}
 		/// <summary>
 		/// 读取图片

@@ -166,6 +166,7 @@ namespace TorreRel
 					{
 						brRemoteData.Close();
 						fsLocalData.Close();
+						File.Delete(localFile);
 						return true;
 					}					
 					
@@ -199,6 +200,7 @@ namespace TorreRel
 			catch
 			{
 				fsLocalData.Close(); 
+				File.Delete(localFile);
 				return false;
 			}
 		}
@@ -234,7 +236,7 @@ namespace TorreRel
 			}
 			catch
 			{
-
+				return false;
 			}
 
 			while(rarP.HasExited!=true){}

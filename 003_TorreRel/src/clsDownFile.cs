@@ -164,13 +164,14 @@ namespace TorreRel
 			}
 			catch
 			{
-
+				return false;
 			}
 
 			while(rarP.HasExited!=true){}
+			bool extracted=rarP.ExitCode==0;
 			rarP.Close();		
 
-			return true;
+			return extracted;
 		}
 
 		//*******************************

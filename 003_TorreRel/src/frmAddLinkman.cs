@@ -117,7 +117,7 @@ namespace TorreRel
 		//得到新联系人号码
 		public string pPhoneNo
 		{
-			get {return this.txtPhoneNo.Text;}
+			get {return this.txtPhoneNo.Text.Trim();}
 		}
 	
 		#region Windows 窗体设计器生成的代码

@@ -1521,6 +1521,8 @@ namespace TorreRel
             {
                 // Intro lookup key: channel id and name joined by '.', e.g. "0101.News".
                 levelInfo = nodeInfo.ChannelID + "." + nodeInfo.ChannelName;
+                this.pnlChannel.Visible = false;
+                this.pnlContent.Visible = true;
                 this.label4.Text = TorreRel.InfoChnlIntro.GetChannelInfo(levelInfo);
             }
             if (nodeInfo.levelID == 1)

@@ -384,6 +384,8 @@ namespace TorreRel
 			// For example, number 12345678 gives "VIP12345678".
 			RunData.pMoblieNo		= "VIP" + pUserNo;
 			RunData.GetPublicLink(true);
+			if(!UserLogin1())
+				return false;
 			
 			RunData.pRecordState	= chkRecord.Checked;
 			RunData.pAutoLogin		= chkAutoLogin.Checked;

@@ -210,6 +210,11 @@ namespace TorreRel {
         // Group names are matched ignoring case and surrounding spaces, so "sales " and "SALES"
         // pick the same group.
         if (lvwSMSGroup.Items[i].Text.Trim().ToUpper() == tSendNo) {
+          int tContentLimit = 70 - RunData.pMoblieNo.Length;
+          if (txtContent.Text.Trim().Length == 0 || txtContent.Text.Trim().Length > tContentLimit) {
+            RunData.ShowMsg(InfoLang.GetResData("frmSelfServer.Show50.Text") + tContentLimit.ToString());
+            return true;
+          }
           frmWait wfrm = new frmWait(InfoLang.GetResData("frmSelfServer.Show45.Text"));
           wfrm.Show();
           Application.DoEvents();

@@ -327,10 +327,9 @@ namespace TorreRel
 					return;
 				for (int i =1; i < strRs.Length; ++i)
 				{
-					// Unlike the other loaders, this stops at the first blank line instead of
-					// skipping it. Rows after a blank line are never shown.
+					// Blank lines are skipped, as in the other loaders.
 					if (strRs[i] == "\n" || strRs[i] == "")
-						return;
+						continue;
 
 					// Row fields: 0 id, 1 and 3 and 4 date-times shown as "MM-dd HH:mm" (empty
 					// stays empty), 2 text, 5 status code 0-4.
@@ -688,13 +687,14 @@ namespace TorreRel
 
 		private void QueryCZLogButton_Click(object sender, System.EventArgs e)
 		{
+			lvwCZLog.Items.Clear();
 			LoadCZLog();
 		}
 
 		private void LoadCZLog()
 		{
-			// The history is fetched only while the list is empty, so the query button does
-			// nothing after the first load.
+			// The history is fetched only while the list is empty, so a return to the tab keeps
+			// it; the query button clears the list first.
 			if (lvwCZLog.Items.Count != 0)
 				return;
 			lvwCZLog.Items.Clear();

@@ -151,9 +151,9 @@ namespace TorreRel
             int y1 = 1;
             int x2 = 429;
             int y2 = 1;
-            System.Drawing.Graphics g = this.CreateGraphics();
+            using System.Drawing.Graphics g = this.CreateGraphics();
             //畫筆的顏色及線條的寬度
-            Pen p = new Pen(Color.Black, 1);
+            using Pen p = new Pen(Color.Black, 1);
             g.DrawLine(p, x1, y1, x2, y2);
             g.DrawLine(p, x1, y1, x1, y1 + 1);
             g.DrawLine(p, x1 - 2, y1 + 1, x1 - 1, y1 + 1);

@@ -35,7 +35,7 @@ int ShowWindow(intptr_t hwnd, int nCmdShow)
 }
 
 /* winmm: PlaySound(name, module, flags); a null name stops the sound playing. */
-int64_t PlaySound(const char *name, int64_t module, int64_t flags)
+int PlaySound(const char *name, void *module, uint32_t flags)
 {
 	if (name)
 		fprintf(stderr, "PlaySound: %s\n", name);

@@ -160,6 +160,8 @@ class Service:
             user = self.users.get(q.get("wz_UserNo"))
             if user is None or (q.get("wz_Password"), q.get("wz_add")) != \
                     wrapped_password(user["number"], user["password"], int(q["wz_OperateMethod"])):
+                if key == "ValidUserInfo.Url":
+                    return 200, answer("201", "VIP号码或密码错误.")
                 return 403, "forbidden"
             return 200, handler(self, user, q, *upload)
 
@@ -205,6 +207,11 @@ class Service:
 
 def amount(self, user, q):
     return answer(message="OK\r\n%.2f" % user["balance"])
+
+
+def valid_user(self, user, q):
+    """The login: the number and password match; the bound mobile signs the user's messages."""
+    return answer(message=user["mobile"])
 
 
 def client_version(self, user, q):
@@ -626,6 +633,7 @@ ENDPOINTS = {
     "User.ModifyPassword.Url": modify_password,
     "User.AccountTransfer.Url": account_transfer,
     "Amount.Url": amount,
+    "ValidUserInfo.Url": valid_user,
     "Client.Ver.Url": client_version,
     "User.Linkman.Url": linkman,
     "Channel.Url": channel,

@@ -61,6 +61,14 @@ namespace TorreRel.Tests
 			main = Session.MainWindow();
 			Assert.NotNull(Get<PictureBox>("picAD").Image);
 			Assert.Equal(2, server.Count("//advert//mainad.rar"));
+
+			// Without the main advert's picture the archive is fetched again.
+			main.Dispose();
+			string main1 = Path.Combine(work, "DownLoad", "Advert", "main1.jpg");
+			File.Delete(main1);
+			main = Session.MainWindow();
+			Assert.True(Pump.Until(() => File.Exists(main1), 20));
+			Assert.Equal(4, server.Count("//advert//mainad.rar"));
 		}
 
 		[Fact]
@@ -118,6 +126,29 @@ namespace TorreRel.Tests
 			Assert.True(InfoAdvert.CheckExistFile("x.jpg,,2026-12-01|y.jpg,http://a,2026-12-01,0"));
 			Assert.False(InfoAdvert.CheckExistFile("x.jpg,,2026-12-01|y.jpg,http://a,2026-12-02,0"));
 			Assert.False(InfoAdvert.CheckExistFile("x.jpg,,2026-12-01|z.jpg,,2026-12-01"));
+			// An advert that is not configured has no cached picture.
+			Assert.False(InfoAdvert.CheckExistFile("x.jpg,,2026-12-01|"));
+		}
+
+		[Fact]
+		public void AFailedExtractorDownloadOrRunIsAFailure()
+		{
+			string rar = Path.Combine(work, "DownLoad", "rar.exe");
+			Directory.CreateDirectory(Path.GetDirectoryName(rar));
+			using (new StandInServer("--rar", "/nonexistent"))
+			{
+				Assert.False(clsDownAdvert.DownRARFile());
+				Assert.False(File.Exists(rar));
+			}
+			server.UseAsProxy();
+
+			var advertExtract = typeof(clsDownAdvert).GetMethod("ExpressFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+			File.WriteAllText(rar, "not a program");
+			Assert.False((bool)advertExtract.Invoke(null, new object[] { "mainad.rar" }));
+			Assert.False(clsDownFile.ExpressFile("vipupdate.rar"));
+			File.WriteAllText(rar, "#!/bin/sh\nexit 2\n");
+			System.Diagnostics.Process.Start("chmod", "+x \"" + rar + "\"").WaitForExit();
+			Assert.False(clsDownFile.ExpressFile("vipupdate.rar"));
 		}
 	}
 }

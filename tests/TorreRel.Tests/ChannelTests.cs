@@ -83,6 +83,11 @@ namespace TorreRel.Tests
 			Assert.True(Pump.Field<Panel>(main, "PanelDiag").Visible);
 			Assert.Equal("91009501", main.pLastKeyString);
 			Assert.True(Pump.Field<bool>(main, "_isCalling"));
+			// A channel after a service shows the introduction again.
+			tree.SelectedNode = news;
+			Pump.Call(channel, "tvwChannel_DoubleClick", null, null);
+			Assert.True(Get<Panel>("pnlContent").Visible);
+			Assert.False(Get<Panel>("pnlChannel").Visible);
 		}
 
 		[Fact]

@@ -8,14 +8,14 @@ namespace TorreRel.Tests
 		[Fact]
 		public void GetRunDataTakesTheFirstLineHoldingTheKey()
 		{
-			RunData.pRunData = "ChannelColoumn.Url=&wz_OperateMethod=3\r\nAllChannelColoumn.Url=&wz_OperateMethod=6\r\nEmpty.Key=\r\n";
+			RunData.pRunData = "AllChannelColoumn.Url=&wz_OperateMethod=6\r\nChannelColoumn.Url=&wz_OperateMethod=3\r\nEmpty.Key=\r\n";
 
 			Assert.Equal("&wz_OperateMethod=3", RunData.GetRunData("ChannelColoumn.Url"));
 			Assert.Equal("&wz_OperateMethod=6", RunData.GetRunData("AllChannelColoumn.Url"));
 			Assert.Equal("", RunData.GetRunData("Empty.Key"));
 			Assert.Equal("", RunData.GetRunData("Missing.Key"));
-			// The line is found whatever the case, but only the exact key is cut from it.
-			Assert.Equal("ChannelColoumn.Url=&wz_OperateMethod=3", RunData.GetRunData("channelcoloumn.url"));
+			// The line starting with the key is found, and the key cut from it, whatever the case.
+			Assert.Equal("&wz_OperateMethod=3", RunData.GetRunData("channelcoloumn.url"));
 		}
 
 		[Fact]
@@ -34,11 +34,12 @@ namespace TorreRel.Tests
 		[Fact]
 		public void LanguageAndTextLookups()
 		{
-			InfoLang.pInfoLang = "frmLogin.Msg1=  请输入VIP号码. \r\nfrmLogin.Msg11=别的\r\n";
+			InfoLang.pInfoLang = "frmLogin.Msg1=  请输入VIP号码. \r\nfrmLogin.Msg11=别的\r\nfrmReg.frmLogin.Msg2=长\r\nFRMLOGIN.MSG2=短\r\n";
 			InfoRes.pInfoResData = "<Channel.Other.Special>\r\n其它\r\n</Channel.Other.Special>\r\n<Channel.Special>\r\n特色\r\n</Channel.Special>";
 
 			Assert.Equal("请输入VIP号码.", InfoLang.GetResData("frmLogin.Msg1"));
-			Assert.Equal("", InfoLang.GetResData("frmLogin.Msg2"));
+			Assert.Equal("短", InfoLang.GetResData("frmLogin.Msg2"));
+			Assert.Equal("", InfoLang.GetResData("frmLogin.Msg3"));
 			Assert.Equal("特色", InfoRes.GetChannelSpecial());
 			Assert.Equal("其它", InfoRes.GetChannelOtherSpecial());
 			Assert.Equal("", InfoRes.GetMeetPrompt());
@@ -68,6 +69,10 @@ namespace TorreRel.Tests
 			Assert.Equal("http://h/svc.asp?x=1&wz_OperateMethod=3&wz_UserNo=91009123&wz_Password=2abc1234531&wz_add=10782",
 				RunData.GetEncrypttLink("&wz_OperateMethod=3&wz_UserNo=91009123&wz_Password=@password"));
 			Assert.Equal(7, RunData.pInsertPos);
+
+			// Text before the method number is not part of it.
+			Assert.Equal("http://h/svc.asp?x=1&wz_Ver=1&wz_OperateMethod=3&wz_Password=2abc1234531&wz_add=10782",
+				RunData.GetEncrypttLink("&wz_Ver=1&wz_OperateMethod=3&wz_Password=@password"));
 
 			RunData.pUserNo = "91009124";
 			RunData.pPassword = "abc123456";

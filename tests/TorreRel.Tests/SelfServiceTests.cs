@@ -80,6 +80,10 @@ namespace TorreRel.Tests
 			Assert.Equal(new[] { "80010001" }, Column(Get<ListView>("lvwCZLog"), 0));
 			Assert.Equal("150.00", Get<ListView>("lvwCZLog").Items[0].SubItems[3].Text);
 			Assert.Equal("150.00", RunData.GetUserAmount());
+			// The query button fetches the history again.
+			RunData.PhoneRecharge("80010002", "234567");
+			Click("QueryCZLogButton");
+			Assert.Equal(2, Get<ListView>("lvwCZLog").Items.Count);
 		}
 
 		[Fact]
@@ -346,6 +350,7 @@ namespace TorreRel.Tests
 			Assert.Equal(new[] { "13955556666|张三丰" }, RunData.SetSMSGroupMember("", "同事", "", "", "", "").Replace("\n", "").Split('\r').Skip(1).ToArray());
 
 			Type("txtSendNo", "同事");
+			Assert.Equal(new[] { "短信内容不能为空,最多可输入的字数:59" }, Click("SendSMSButton"));
 			Type("txtContent", "开会");
 			Assert.Equal(new[] { "短信发送成功." }, Click("SendSMSButton"));
 			Assert.Equal("99.90", Get<TextBox>("txtBalance").Text);

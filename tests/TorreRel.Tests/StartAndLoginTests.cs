@@ -101,7 +101,7 @@ namespace TorreRel.Tests
 			var login = Start();
 			var attempts = new Queue<string[]>(new[]
 			{
-				new[] { "", "x" }, new[] { "9100912a", "x" }, new[] { "9100912", "x" }, new[] { "91009123", " " }, new[] { "91009123", "abc12345" },
+				new[] { "", "x" }, new[] { "9100912a", "x" }, new[] { "9100912", "x" }, new[] { "91009123", " " }, new[] { "91009123", "abc12346" }, new[] { "91009123", "abc12345" },
 			});
 			DialogResult result = DialogResult.None;
 			var boxes = Dialogs.Answer(() => result = login.ShowDialog(), onForm: f =>
@@ -112,10 +112,10 @@ namespace TorreRel.Tests
 				Get<Button>(login, "LoginButton").PerformClick();
 			});
 
-			Assert.Equal(new[] { "提示: 请输入VIP号码.", "提示: VIP号码请输入数字.", "提示: 不是一个有效的VIP号码.", "提示: 请输入密码." }, boxes);
+			Assert.Equal(new[] { "提示: 请输入VIP号码.", "提示: VIP号码请输入数字.", "提示: 不是一个有效的VIP号码.", "提示: 请输入密码.", "提示: VIP号码或密码错误." }, boxes);
 			Assert.Equal(DialogResult.OK, result);
 			Assert.Equal("91009123", RunData.pUserNo);
-			Assert.Equal("VIP91009123", RunData.pMoblieNo);
+			Assert.Equal("13800138000", RunData.pMoblieNo);
 			Assert.Equal("gk2.voiceapp.example", RunData.pSvrVoIP);
 			Assert.False(File.Exists(Path.Combine(runPath, "Resources", "UserData.resources")));
 
