@@ -372,8 +372,9 @@ namespace TorreRel
 			string picFile = RunData.pDownPath + "Advert" + Path.DirectorySeparatorChar + strItem[0];
 			if (File.Exists(picFile)) 
 			{
-				// The image is replaced only when the file exists. The cursor still follows the
-				// link field.
+				// The image is replaced only when the file exists, and the old one let go. The
+				// cursor still follows the link field.
+				if (pictureBox.Image != null) { pictureBox.Image.Dispose(); }
 				pictureBox.Image = Image.FromFile(picFile);
 			}
 			if (strItem[1].ToUpper().IndexOf("HTTP://") != -1)

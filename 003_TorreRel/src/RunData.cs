@@ -942,10 +942,10 @@ namespace TorreRel
 			string strPostData = sb.ToString();   
 			byte[] postHeaderBytes = Encoding.UTF8.GetBytes(strPostData);   
 			byte[] boundaayBytes = Encoding.ASCII.GetBytes("\r\n--" + strBoundary + "\r\n");
-			FileStream fileStream = new FileStream(userfile, FileMode.Open, FileAccess.Read);
+			using FileStream fileStream = new FileStream(userfile, FileMode.Open, FileAccess.Read);
 			long length = postHeaderBytes.Length + fileStream.Length + boundaayBytes.Length;
 			webrequest.ContentLength = length;
-			Stream requestStream = webrequest.GetRequestStream();
+			using Stream requestStream = webrequest.GetRequestStream();
 			// 发送文件
 			requestStream.Write(postHeaderBytes, 0, postHeaderBytes.Length);   
 			byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
@@ -955,7 +955,7 @@ namespace TorreRel
 				requestStream.Write(buffer, 0, bytesRead);
 			}
 			requestStream.Write(boundaayBytes, 0, boundaayBytes.Length);   
-			WebResponse customWebResponse = webrequest.GetResponse();
+			using WebResponse customWebResponse = webrequest.GetResponse();
 			Stream customResponseStream = customWebResponse.GetResponseStream();   
 			StreamReader customReader =new StreamReader(customResponseStream);
 			string result = customReader.ReadToEnd();
@@ -1100,7 +1100,7 @@ namespace TorreRel
 					}
 					catch
 					{
-						pUserAmount = strArr1[1];
+						pUserAmount = strArr1[strArr1.Length-1];
 					}
 					if(pFrmMain.pIsRegister && pFrmMain.pNetConnected)
 					{
@@ -1268,7 +1268,6 @@ namespace TorreRel
 				return false;
 			}
 			string strVersion = strArr[0].Replace(".","");
-			string strCurrVersion = Application.ProductVersion.Trim().Replace(".","");
 			string strDefence = strArr[1];
 			if(strDefence =="1")
 			{
@@ -1278,9 +1277,7 @@ namespace TorreRel
 					return false;
 				}
 
-				int iversion = int.Parse(strVersion);
-				int icurrversion = int.Parse(strCurrVersion);
-				if(iversion > icurrversion)
+				if(new Version(strArr[0]) > new Version(Application.ProductVersion.Trim()))
 				{
 					return true;
 				}
@@ -1301,11 +1298,9 @@ namespace TorreRel
 			{
 				return false;
 			}
-			svrData =svrData.Replace(".","");
 			//获取当前软件的版本号
-			string strCurrVersion = Application.ProductVersion.Trim().Replace(".","");
-			int serVer = int.Parse(svrData);
-			int currVer = int.Parse(strCurrVersion);
+			Version serVer = new Version(svrData);
+			Version currVer = new Version(Application.ProductVersion.Trim());
 			if(serVer > currVer)
 			{
 				return true;
@@ -1335,11 +1330,8 @@ namespace TorreRel
 			FileVersionInfo ver = FileVersionInfo.GetVersionInfo(fileName);
 
 
-			svrData =svrData.Replace(".","");
-
-			string strCurrVersion = ver.ProductVersion.Replace(".","");
-			int serVer = int.Parse(svrData);
-			int currVer = int.Parse(strCurrVersion);
+			Version serVer = new Version(svrData);
+			Version currVer = new Version(ver.ProductVersion);
 			if(currVer < serVer)
 			{
 				return true;
@@ -1877,7 +1869,7 @@ namespace TorreRel
 				return "";
 			}
             url = url.Replace("@wz_MobilePhone", mobileNo);
-            url = url.Replace("@wz_Msg", smsInfo);
+            url = url.Replace("@wz_Msg", HttpUtility.UrlEncode(smsInfo, Encoding.GetEncoding("gb2312")));
 
 			string svrData = GetSvrRunData(url);
 			if(svrData==null || svrData=="")
@@ -2175,7 +2167,7 @@ namespace TorreRel
 				return "";
 			}
 			url = url.Replace("@wz_GroupName",groupName);
-			url = url.Replace("@wz_Msg",sendMsg);
+			url = url.Replace("@wz_Msg",HttpUtility.UrlEncode(sendMsg,Encoding.GetEncoding("gb2312")));
 			string svrData = GetSvrRunData(url);
 			if(svrData==null || svrData =="")
 			{
@@ -2420,7 +2412,7 @@ namespace TorreRel
 				byte[] by= (Byte[])resManager.GetObject(keyString.ToUpper());
 				MemoryStream mStream = new System.IO.MemoryStream(by);
 				Image imageReturn = Image.FromStream(mStream);
-
+				resManager.ReleaseAllResources();
 				return imageReturn;
 			}
 			catch

@@ -136,7 +136,7 @@ namespace TorreRel
 			string remoteFile=fileLink;
 			
 			GetFileSize(fileLink);
-			WebClient client=new WebClient();	
+			using WebClient client=new WebClient();	
 			client.Credentials=CredentialCache.DefaultCredentials;
 			FileStream fsLocalData;
 			try
@@ -186,6 +186,7 @@ namespace TorreRel
 						intFileSize+=bytesToRead/1024;
 					}	
 				}while(btByteData.GetUpperBound(0)==bytesToRead-1);
+				brRemoteData.Close();
 				fsLocalData.Close(); 
 
 				//计算从下载开始到目前已经过去的时间									

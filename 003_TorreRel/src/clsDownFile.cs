@@ -78,7 +78,7 @@ namespace TorreRel
 			string remoteFile=pUriAddress+"/"+fileName;
 	
 			GetFileSize(remoteFile);
-			WebClient client=new WebClient();	
+			using WebClient client=new WebClient();	
 			client.Credentials=CredentialCache.DefaultCredentials;
 			FileStream fsLocalData;
 			try
@@ -118,6 +118,7 @@ namespace TorreRel
 						intFileSize+=bytesToRead/1024;						
 					}	
 				}while(btByteData.GetUpperBound(0)==bytesToRead-1);
+				brRemoteData.Close();
 				fsLocalData.Close(); 
 
 				//计算从下载开始到目前已经过去的时间 				

@@ -733,6 +733,11 @@ namespace TorreRel {
         RunData.ShowError(InfoLang.GetResData("frmSelfServer.Show95.Text"));
         return;
       }
+      string[] tResults = tResult.Split('|');
+      if (tResults[0] != "200") {
+        RunData.ShowError(tResults[3].ToString());
+        return;
+      }
       lvwSMSGroupUser.SelectedItems[0].Remove();
 
       //重新获取组成员

@@ -104,7 +104,7 @@ namespace TorreRel.Tests
 		}
 
 		[Fact]
-		public void VersionChecksCompareTheDigits()
+		public void VersionChecksCompareEachPart()
 		{
 			RunData.pRunData = "GarlaRel.Version=3.1.0.26\nGarlaRel.DownLoad.Version=3.1.0.26,1\nVIPUpdate.Version=1.0.0.1\n";
 			Assert.True(RunData.CheckSoftVer(), "newer");
@@ -118,9 +118,9 @@ namespace TorreRel.Tests
 			Assert.False(RunData.CheckSoftVer(), "same");
 			Assert.False(RunData.CheckIsDown(), "not forced");
 			Assert.False(RunData.CheckUpdateSoftVer(), "same updater");
-			// The dots are dropped before the numbers are compared.
+			// Each part is compared as a number: 3.1.1.0 is newer than 3.1.0.25.
 			RunData.pRunData = "GarlaRel.Version=3.1.1.0\nGarlaRel.DownLoad.Version=3.1.0.25,1\n";
-			Assert.False(RunData.CheckSoftVer(), "3110");
+			Assert.True(RunData.CheckSoftVer(), "3.1.1.0");
 			Assert.False(RunData.CheckIsDown(), "older forced");
 			Assert.False(RunData.CheckUpdateSoftVer(), "no updater version");
 		}
