@@ -310,9 +310,10 @@ namespace TorreRel
 			// Each cached file is valid only if its last write date equals the third field.
 			foreach(string item in fileInfo.Split('|'))
 			{
-				if (item.Split(',').Length < 3) { return false; }
-				string fileName = item.Split(',')[0];
-				string updateDate = item.Split(',')[2];
+				string[] fields = item.Split(',');
+				if (fields.Length < 3) { return false; }
+				string fileName = fields[0];
+				string updateDate = fields[2];
 				string downFile = RunData.pDownPath + "Advert" + Path.DirectorySeparatorChar + fileName;
 					
 				//File not exist.
