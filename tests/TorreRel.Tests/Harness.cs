@@ -39,7 +39,7 @@ namespace TorreRel.Tests
 	/// </summary>
 	public sealed class StandInServer : IDisposable
 	{
-		readonly Process process;
+		Process process;
 		public readonly int Port;
 		public readonly string Files;
 		/// <summary>The server's log: one line per request.</summary>
@@ -67,10 +67,19 @@ namespace TorreRel.Tests
 				RedirectStandardOutput = true,
 				RedirectStandardError = true,
 			};
-			process = Process.Start(psi);
+			string line;
+			for (int attempt = 1; ; attempt++)
+			{
+				process = Process.Start(psi);
+				var first = process.StandardOutput.ReadLineAsync();
+				if (first.Wait(20000) || attempt == 3) { line = first.IsCompleted ? first.Result : null; break; }
+				// Now and then under Mono the first line never reaches this end of the pipe, though the
+				// server has written it and serves: that server is ended and another started.
+				try { process.Kill(); } catch { }
+				process.Dispose();
+			}
 			process.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (Log) Log.Add(e.Data); };
 			process.BeginErrorReadLine();
-			string line = process.StandardOutput.ReadLine();
 			Assert.True(line != null && line.StartsWith("PORT "), "server did not start: " + line);
 			Port = int.Parse(line.Substring(5));
 			UseAsProxy();
