@@ -75,8 +75,7 @@ namespace TorreRel.Tests
 				if (first.Wait(20000) || attempt == 3) { line = first.IsCompleted ? first.Result : null; break; }
 				// Now and then under Mono the first line never reaches this end of the pipe, though the
 				// server has written it and serves: that server is ended and another started.
-				try { process.Kill(); } catch { }
-				process.Dispose();
+				Dispose();
 			}
 			process.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (Log) Log.Add(e.Data); };
 			process.BeginErrorReadLine();
