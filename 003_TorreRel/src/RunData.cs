@@ -1423,7 +1423,7 @@ namespace TorreRel
 		//显示线程
 		public static void ShowWebADUrl()
 		{
-			// The banner is driven on its own thread, which also runs CallShowADThread.
+			// CallShowADThread runs this on a new thread; the banner is driven on the thread that owns it.
 			if(pWebBanner.InvokeRequired) { pWebBanner.Invoke(new MethodInvoker(ShowWebADUrl)); return; }
 			object o = new object();
 			string imageLink = pImageLink;
