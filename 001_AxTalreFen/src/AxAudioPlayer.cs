@@ -25,7 +25,7 @@ public class AxAudioPlayer : AxHost
 
     private AxHost.ConnectionPointCookie cookie;
 
-    private _DAudioPlayerEvents_OnVolumeChangeEventHandler a = null;
+    private _DAudioPlayerEvents_OnVolumeChangeEventHandler onVolumeChange = null;
 
     public AxAudioPlayer() : base("07364630-af0a-44cd-994f-2ab7c697dfff")
     {
@@ -81,12 +81,12 @@ public class AxAudioPlayer : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            a += value;
+            onVolumeChange += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            a -= value;
+            onVolumeChange -= value;
         }
     }
 
@@ -135,8 +135,8 @@ public class AxAudioPlayer : AxHost
 
     internal void RaiseOnOnVolumeChange(object sender, _DAudioPlayerEvents_OnVolumeChangeEvent e)
     {
-        if (a != null) 
-            a(sender, e);
+        if (onVolumeChange != null) 
+            onVolumeChange(sender, e);
     }
 }
 }

@@ -32,7 +32,7 @@ public class AxAudioRecorder : AxHost
 
     private AxHost.ConnectionPointCookie cookie;
 
-    private _DAudioRecorderEvents_OnVolumeChangeEventHandler a = null;
+    private _DAudioRecorderEvents_OnVolumeChangeEventHandler onVolumeChange = null;
 
     public AxAudioRecorder() : base("5aaa0900-c14e-4115-874d-6b1170c0ca1b")
     {
@@ -88,12 +88,12 @@ public class AxAudioRecorder : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            a += value;
+            onVolumeChange += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            a -= value;
+            onVolumeChange -= value;
         }
     }
 
@@ -142,8 +142,8 @@ public class AxAudioRecorder : AxHost
 
     internal void RaiseOnOnVolumeChange(object sender, _DAudioRecorderEvents_OnVolumeChangeEvent e)
     {
-        if (a != null) 
-            a(sender, e);
+        if (onVolumeChange != null) 
+            onVolumeChange(sender, e);
     }
 }
 }

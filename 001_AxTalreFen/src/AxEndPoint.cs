@@ -54,17 +54,17 @@ public class AxEndPoint : AxHost
 
     private AxHost.ConnectionPointCookie cookie;
 
-    private EventHandler f = null;
-    private EventHandler g = null;
-    private _DEndPointEvents_OnConnectionClearedEventHandler h = null;
-    private EventHandler i = null;
-    private _DEndPointEvents_OnReceiveUserInputEventHandler j = null;
-    private _DEndPointEvents_OnAudioStartEventHandler k = null;
-    private _DEndPointEvents_OnAudioStopEventHandler l = null;
-    private _DEndPointEvents_OnVideoStartEventHandler m = null;
-    private _DEndPointEvents_OnVideoStopEventHandler n = null;
-    private _DEndPointEvents_OnUseGatekeeperEventHandler o = null;
-    private _DEndPointEvents_OnReceiveNonStandardMsgEventHandler p = null;
+    private EventHandler onAnswerCall = null;
+    private EventHandler onWaitForAnswer = null;
+    private _DEndPointEvents_OnConnectionClearedEventHandler onConnectionCleared = null;
+    private EventHandler onConnectionEstablished = null;
+    private _DEndPointEvents_OnReceiveUserInputEventHandler onReceiveUserInput = null;
+    private _DEndPointEvents_OnAudioStartEventHandler onAudioStart = null;
+    private _DEndPointEvents_OnAudioStopEventHandler onAudioStop = null;
+    private _DEndPointEvents_OnVideoStartEventHandler onVideoStart = null;
+    private _DEndPointEvents_OnVideoStopEventHandler onVideoStop = null;
+    private _DEndPointEvents_OnUseGatekeeperEventHandler onUseGatekeeper = null;
+    private _DEndPointEvents_OnReceiveNonStandardMsgEventHandler onReceiveNonStandardMsg = null;
 
     public AxEndPoint() : base("a9efe45f-8bb5-46ff-b62f-5284922463de")
     {
@@ -265,12 +265,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            f += value;
+            onAnswerCall += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            f -= value;
+            onAnswerCall -= value;
         }
     }
 
@@ -279,12 +279,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            g += value;
+            onWaitForAnswer += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            g -= value;
+            onWaitForAnswer -= value;
         }
     }
 
@@ -293,12 +293,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            h += value;
+            onConnectionCleared += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            h -= value;
+            onConnectionCleared -= value;
         }
     }
 
@@ -307,12 +307,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            i += value;
+            onConnectionEstablished += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            i -= value;
+            onConnectionEstablished -= value;
         }
     }
 
@@ -321,12 +321,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            j += value;
+            onReceiveUserInput += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            j -= value;
+            onReceiveUserInput -= value;
         }
     }
 
@@ -335,12 +335,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            k += value;
+            onAudioStart += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            k -= value;
+            onAudioStart -= value;
         }
     }
 
@@ -349,12 +349,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            l += value;
+            onAudioStop += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            l -= value;
+            onAudioStop -= value;
         }
     }
 
@@ -363,12 +363,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            m += value;
+            onVideoStart += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            m -= value;
+            onVideoStart -= value;
         }
     }
 
@@ -377,12 +377,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            n += value;
+            onVideoStop += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            n -= value;
+            onVideoStop -= value;
         }
     }
 
@@ -391,12 +391,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            o += value;
+            onUseGatekeeper += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            o -= value;
+            onUseGatekeeper -= value;
         }
     }
 
@@ -405,12 +405,12 @@ public class AxEndPoint : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            p += value;
+            onReceiveNonStandardMsg += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            p -= value;
+            onReceiveNonStandardMsg -= value;
         }
     }
 
@@ -459,68 +459,68 @@ public class AxEndPoint : AxHost
 
     internal void RaiseOnOnAnswerCall(object sender, EventArgs e)
     {
-        if (f != null) 
-            f(sender, e);
+        if (onAnswerCall != null) 
+            onAnswerCall(sender, e);
     }
 
     internal void RaiseOnOnWaitForAnswer(object sender, EventArgs e)
     {
-        if (g != null) 
-            g(sender, e);
+        if (onWaitForAnswer != null) 
+            onWaitForAnswer(sender, e);
     }
 
     internal void RaiseOnOnConnectionCleared(object sender, _DEndPointEvents_OnConnectionClearedEvent e)
     {
-        if (h != null) 
-            h(sender, e);
+        if (onConnectionCleared != null) 
+            onConnectionCleared(sender, e);
     }
 
     internal void RaiseOnOnConnectionEstablished(object sender, EventArgs e)
     {
-        if (i != null) 
-            i(sender, e);
+        if (onConnectionEstablished != null) 
+            onConnectionEstablished(sender, e);
     }
 
     internal void RaiseOnOnReceiveUserInput(object sender, _DEndPointEvents_OnReceiveUserInputEvent e)
     {
-        if (j != null) 
-            j(sender, e);
+        if (onReceiveUserInput != null) 
+            onReceiveUserInput(sender, e);
     }
 
     internal void RaiseOnOnAudioStart(object sender, _DEndPointEvents_OnAudioStartEvent e)
     {
-        if (k != null) 
-            k(sender, e);
+        if (onAudioStart != null) 
+            onAudioStart(sender, e);
     }
 
     internal void RaiseOnOnAudioStop(object sender, _DEndPointEvents_OnAudioStopEvent e)
     {
-        if (l != null) 
-            l(sender, e);
+        if (onAudioStop != null) 
+            onAudioStop(sender, e);
     }
 
     internal void RaiseOnOnVideoStart(object sender, _DEndPointEvents_OnVideoStartEvent e)
     {
-        if (m != null) 
-            m(sender, e);
+        if (onVideoStart != null) 
+            onVideoStart(sender, e);
     }
 
     internal void RaiseOnOnVideoStop(object sender, _DEndPointEvents_OnVideoStopEvent e)
     {
-        if (n != null) 
-            n(sender, e);
+        if (onVideoStop != null) 
+            onVideoStop(sender, e);
     }
 
     internal void RaiseOnOnUseGatekeeper(object sender, _DEndPointEvents_OnUseGatekeeperEvent e)
     {
-        if (o != null) 
-            o(sender, e);
+        if (onUseGatekeeper != null) 
+            onUseGatekeeper(sender, e);
     }
 
     internal void RaiseOnOnReceiveNonStandardMsg(object sender, _DEndPointEvents_OnReceiveNonStandardMsgEvent e)
     {
-        if (p != null) 
-            p(sender, e);
+        if (onReceiveNonStandardMsg != null) 
+            onReceiveNonStandardMsg(sender, e);
     }
 }
 }

@@ -40,15 +40,15 @@ public class AxVideoRender : AxHost
     /// Handler lists behind the public events, one field per event, in the order the events are
     /// declared below.
     /// </summary>
-    private _DVideoRenderEvents_OnVideoSizeChangeEventHandler o = null;
-    private _DVideoRenderEvents_MouseUpEventHandler p = null;
-    private _DVideoRenderEvents_MouseMoveEventHandler q = null;
-    private _DVideoRenderEvents_MouseDownEventHandler r = null;
-    private _DVideoRenderEvents_KeyUpEventHandler s = null;
-    private _DVideoRenderEvents_KeyPressEventHandler t = null;
-    private _DVideoRenderEvents_KeyDownEventHandler u = null;
-    private EventHandler v = null;
-    private EventHandler w = null;    
+    private _DVideoRenderEvents_OnVideoSizeChangeEventHandler onVideoSizeChange = null;
+    private _DVideoRenderEvents_MouseUpEventHandler mouseUpEvent = null;
+    private _DVideoRenderEvents_MouseMoveEventHandler mouseMoveEvent = null;
+    private _DVideoRenderEvents_MouseDownEventHandler mouseDownEvent = null;
+    private _DVideoRenderEvents_KeyUpEventHandler keyUpEvent = null;
+    private _DVideoRenderEvents_KeyPressEventHandler keyPressEvent = null;
+    private _DVideoRenderEvents_KeyDownEventHandler keyDownEvent = null;
+    private EventHandler dblClick = null;
+    private EventHandler clickEvent = null;    
 
     /// <summary>
     /// The GUID string must stay the same as the ClsidAttribute value.
@@ -311,12 +311,12 @@ public class AxVideoRender : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            o += value;
+            onVideoSizeChange += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            o -= value;
+            onVideoSizeChange -= value;
         }
     }
 
@@ -325,12 +325,12 @@ public class AxVideoRender : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            p += value;
+            mouseUpEvent += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            p -= value;
+            mouseUpEvent -= value;
         }
     }
 
@@ -339,12 +339,12 @@ public class AxVideoRender : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            q += value;
+            mouseMoveEvent += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            q -= value;
+            mouseMoveEvent -= value;
         }
     }
 
@@ -353,12 +353,12 @@ public class AxVideoRender : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            r += value;
+            mouseDownEvent += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            r -= value;
+            mouseDownEvent -= value;
         }
     }
 
@@ -367,12 +367,12 @@ public class AxVideoRender : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            s += value;
+            keyUpEvent += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            s -= value;
+            keyUpEvent -= value;
         }
     }
 
@@ -381,12 +381,12 @@ public class AxVideoRender : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            t += value;
+            keyPressEvent += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            t -= value;
+            keyPressEvent -= value;
         }
     }
 
@@ -395,12 +395,12 @@ public class AxVideoRender : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            u += value;
+            keyDownEvent += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            u -= value;
+            keyDownEvent -= value;
         }
     }
 
@@ -409,12 +409,12 @@ public class AxVideoRender : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            v += value;
+            dblClick += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            v -= value;
+            dblClick -= value;
         }
     }
 
@@ -423,12 +423,12 @@ public class AxVideoRender : AxHost
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
-            w += value;
+            clickEvent += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            w -= value;
+            clickEvent -= value;
         }
     }
 
@@ -508,56 +508,56 @@ public class AxVideoRender : AxHost
     /// </summary>
     internal void RaiseOnOnVideoSizeChange(object sender, _DVideoRenderEvents_OnVideoSizeChangeEvent e)
     {
-        if (o != null) 
-            o(sender, e);
+        if (onVideoSizeChange != null) 
+            onVideoSizeChange(sender, e);
     }
 
     internal void RaiseOnMouseUpEvent(object sender, _DVideoRenderEvents_MouseUpEvent e)
     {
-        if (p != null) 
-            p(sender, e);
+        if (mouseUpEvent != null) 
+            mouseUpEvent(sender, e);
     }
 
     internal void RaiseOnMouseMoveEvent(object sender, _DVideoRenderEvents_MouseMoveEvent e)
     {
-        if (q != null) 
-            q(sender, e);
+        if (mouseMoveEvent != null) 
+            mouseMoveEvent(sender, e);
     }
 
     internal void RaiseOnMouseDownEvent(object sender, _DVideoRenderEvents_MouseDownEvent e)
     {
-        if (r != null) 
-            r(sender, e);
+        if (mouseDownEvent != null) 
+            mouseDownEvent(sender, e);
     }
 
     internal void RaiseOnKeyUpEvent(object sender, _DVideoRenderEvents_KeyUpEvent e)
     {
-        if (s != null) 
-            s(sender, e);
+        if (keyUpEvent != null) 
+            keyUpEvent(sender, e);
     }
 
     internal void RaiseOnKeyPressEvent(object sender, _DVideoRenderEvents_KeyPressEvent e)
     {
-        if (t != null) 
-            t(sender, e);
+        if (keyPressEvent != null) 
+            keyPressEvent(sender, e);
     }
 
     internal void RaiseOnKeyDownEvent(object sender, _DVideoRenderEvents_KeyDownEvent e)
     {
-        if (u != null) 
-            u(sender, e);
+        if (keyDownEvent != null) 
+            keyDownEvent(sender, e);
     }
 
     internal void RaiseOnDblClick(object sender, EventArgs e)
     {
-        if (v != null) 
-            v(sender, e);
+        if (dblClick != null) 
+            dblClick(sender, e);
     }
 
     internal void RaiseOnClickEvent(object sender, EventArgs e)
     {
-        if (w != null) 
-            w(sender, e);
+        if (clickEvent != null) 
+            clickEvent(sender, e);
     }
 }
 }
