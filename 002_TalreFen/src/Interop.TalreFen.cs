@@ -24,18 +24,10 @@ namespace TalreFen
         /// Called by the native side. A null delegate means no handler is attached yet, and the
         /// event is ignored rather than raising a NullReferenceException.
         /// </summary>
-        public void OnVolumeChange(int a)
+        public void OnVolumeChange(int value)
         {
-            if ((this.m_OnVolumeChangeDelegate != null))
-            {
-                {
-                    this.m_OnVolumeChangeDelegate(a);
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_OnVolumeChangeDelegate != null)
+                this.m_OnVolumeChangeDelegate(value);
         }
         
         /// <summary>
@@ -65,7 +57,6 @@ namespace TalreFen
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tempConnectionPoint = null;
             // These bytes are the identifier of the outgoing event interface this provider listens
             // on. They must match the interface implemented by _DAudioPlayerEvents_SinkHelper.
             System.Guid tmpGUID = new System.Guid(new byte[] {
@@ -87,8 +78,7 @@ namespace TalreFen
                         185});
             // If the container has no connection point for this identifier, the COM call fails and
             // the failure surfaces as an exception from this line.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -104,7 +94,7 @@ namespace TalreFen
             {
                 // A null connection point means either no subscription has happened yet or the
                 // last one was removed. Either way, Init must run before Advise.
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -130,18 +120,17 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
                 // The count is captured before any removal. A value of 1 means the helper about to
                 // be removed is the last one.
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DAudioPlayerEvents_SinkHelper Helper = ((_DAudioPlayerEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_OnVolumeChangeDelegate != null) 
-                                && Helper.m_OnVolumeChangeDelegate.Equals(h)))
+                    if (Helper.m_OnVolumeChangeDelegate != null && Helper.m_OnVolumeChangeDelegate.Equals(h))
                     {
                         // The break that follows is required: after RemoveAt the indexes shift and
                         // nCount no longer matches the list.
@@ -149,7 +138,7 @@ namespace TalreFen
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
                         // Other sinks are still advised, so the shared connection point must stay
                         // alive for them.
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
@@ -202,18 +191,10 @@ namespace TalreFen
         /// <summary>
         /// A null delegate means the helper is not yet wired up, so the event is dropped.
         /// </summary>
-        public void OnVolumeChange(int a)
+        public void OnVolumeChange(int value)
         {
-            if ((this.m_OnVolumeChangeDelegate != null))
-            {
-                {
-                    this.m_OnVolumeChangeDelegate(a);
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_OnVolumeChangeDelegate != null)
+                this.m_OnVolumeChangeDelegate(value);
         }
         
         internal _DAudioRecorderEvents_SinkHelper()
@@ -238,7 +219,6 @@ namespace TalreFen
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tempConnectionPoint = null;
             // These bytes identify the recorder event interface. They must match the interface
             // implemented by _DAudioRecorderEvents_SinkHelper.
             System.Guid tmpGUID = new System.Guid(new byte[] {
@@ -258,8 +238,7 @@ namespace TalreFen
                         115,
                         161,
                         68});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -270,7 +249,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -293,22 +272,21 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DAudioRecorderEvents_SinkHelper Helper = ((_DAudioRecorderEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_OnVolumeChangeDelegate != null) 
-                                && Helper.m_OnVolumeChangeDelegate.Equals(h)))
+                    if (Helper.m_OnVolumeChangeDelegate != null && Helper.m_OnVolumeChangeDelegate.Equals(h))
                     {
                         // The loop must stop after this removal, because the captured nCount is
                         // stale once the list shrinks.
                         this.m_aEventSinkHelpers.RemoveAt(nIndex);
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
@@ -375,58 +353,26 @@ namespace TalreFen
         /// </summary>
         public void OnVideoSizeChange(int lWidth, int lHeight)
         {
-            if ((this.m_OnVideoSizeChangeDelegate != null))
-            {
-                {
-                    this.m_OnVideoSizeChangeDelegate(lWidth, lHeight);
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_OnVideoSizeChangeDelegate != null)
+                this.m_OnVideoSizeChangeDelegate(lWidth, lHeight);
         }
         
         public void MouseUp(short nButton, short nShift, int x, int y)
         {
-            if ((this.m_MouseUpDelegate != null))
-            {
-                {
-                    this.m_MouseUpDelegate(nButton, nShift, x, y);
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_MouseUpDelegate != null)
+                this.m_MouseUpDelegate(nButton, nShift, x, y);
         }
         
         public void MouseMove(short nButton, short nShift, int x, int y)
         {
-            if ((this.m_MouseMoveDelegate != null))
-            {
-                {
-                    this.m_MouseMoveDelegate(nButton, nShift, x, y);
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_MouseMoveDelegate != null)
+                this.m_MouseMoveDelegate(nButton, nShift, x, y);
         }
         
         public void MouseDown(short nButton, short nShift, int x, int y)
         {
-            if ((this.m_MouseDownDelegate != null))
-            {
-                {
-                    this.m_MouseDownDelegate(nButton, nShift, x, y);
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_MouseDownDelegate != null)
+                this.m_MouseDownDelegate(nButton, nShift, x, y);
         }
         
         /// <summary>
@@ -435,16 +381,8 @@ namespace TalreFen
         /// </summary>
         public void KeyUp(ref short nKeyCode, short nShift)
         {
-            if ((this.m_KeyUpDelegate != null))
-            {
-                {
-                    this.m_KeyUpDelegate(ref nKeyCode, nShift);
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_KeyUpDelegate != null)
+                this.m_KeyUpDelegate(ref nKeyCode, nShift);
         }
         
         /// <summary>
@@ -453,16 +391,8 @@ namespace TalreFen
         /// </summary>
         public void KeyPress(ref short KeyAscii)
         {
-            if ((this.m_KeyPressDelegate != null))
-            {
-                {
-                    this.m_KeyPressDelegate(ref KeyAscii);
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_KeyPressDelegate != null)
+                this.m_KeyPressDelegate(ref KeyAscii);
         }
         
         /// <summary>
@@ -471,44 +401,20 @@ namespace TalreFen
         /// </summary>
         public void KeyDown(ref short nKeyCode, short nShift)
         {
-            if ((this.m_KeyDownDelegate != null))
-            {
-                {
-                    this.m_KeyDownDelegate(ref nKeyCode, nShift);
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_KeyDownDelegate != null)
+                this.m_KeyDownDelegate(ref nKeyCode, nShift);
         }
         
         public void DblClick()
         {
-            if ((this.m_DblClickDelegate != null))
-            {
-                {
-                    this.m_DblClickDelegate();
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_DblClickDelegate != null)
+                this.m_DblClickDelegate();
         }
         
         public void Click()
         {
-            if ((this.m_ClickDelegate != null))
-            {
-                {
-                    this.m_ClickDelegate();
-                    return;
-                }
-            }
-            {
-                return;
-            }
+            if (this.m_ClickDelegate != null)
+                this.m_ClickDelegate();
         }
         
         /// <summary>
@@ -545,7 +451,6 @@ namespace TalreFen
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tempConnectionPoint = null;
             // These bytes identify the display window event interface. They must match the
             // interface implemented by _DVideoRenderEvents_SinkHelper.
             System.Guid tmpGUID = new System.Guid(new byte[] {
@@ -565,8 +470,7 @@ namespace TalreFen
                         245,
                         70,
                         213});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -578,7 +482,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -599,7 +503,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
@@ -607,17 +511,16 @@ namespace TalreFen
                 // attached, removing MouseUp sees nCount 2, so the connection point stays open for
                 // Click.
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DVideoRenderEvents_SinkHelper Helper = ((_DVideoRenderEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_OnVideoSizeChangeDelegate != null) 
-                                && Helper.m_OnVideoSizeChangeDelegate.Equals(h)))
+                    if (Helper.m_OnVideoSizeChangeDelegate != null && Helper.m_OnVideoSizeChangeDelegate.Equals(h))
                     {
                         // Breaking after this removal is required, because the list has shifted
                         // and nCount is no longer accurate.
                         this.m_aEventSinkHelpers.RemoveAt(nIndex);
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
@@ -636,7 +539,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -653,20 +556,19 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DVideoRenderEvents_SinkHelper Helper = ((_DVideoRenderEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_MouseUpDelegate != null) 
-                                && Helper.m_MouseUpDelegate.Equals(h)))
+                    if (Helper.m_MouseUpDelegate != null && Helper.m_MouseUpDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(nIndex);
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
@@ -683,7 +585,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -700,20 +602,19 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DVideoRenderEvents_SinkHelper Helper = ((_DVideoRenderEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_MouseMoveDelegate != null) 
-                                && Helper.m_MouseMoveDelegate.Equals(h)))
+                    if (Helper.m_MouseMoveDelegate != null && Helper.m_MouseMoveDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(nIndex);
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
@@ -730,7 +631,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -747,20 +648,19 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DVideoRenderEvents_SinkHelper Helper = ((_DVideoRenderEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_MouseDownDelegate != null) 
-                                && Helper.m_MouseDownDelegate.Equals(h)))
+                    if (Helper.m_MouseDownDelegate != null && Helper.m_MouseDownDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(nIndex);
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
@@ -777,7 +677,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -794,20 +694,19 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DVideoRenderEvents_SinkHelper Helper = ((_DVideoRenderEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_KeyUpDelegate != null) 
-                                && Helper.m_KeyUpDelegate.Equals(h)))
+                    if (Helper.m_KeyUpDelegate != null && Helper.m_KeyUpDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(nIndex);
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
@@ -824,7 +723,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -841,20 +740,19 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DVideoRenderEvents_SinkHelper Helper = ((_DVideoRenderEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_KeyPressDelegate != null) 
-                                && Helper.m_KeyPressDelegate.Equals(h)))
+                    if (Helper.m_KeyPressDelegate != null && Helper.m_KeyPressDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(nIndex);
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
@@ -871,7 +769,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -888,20 +786,19 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DVideoRenderEvents_SinkHelper Helper = ((_DVideoRenderEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_KeyDownDelegate != null) 
-                                && Helper.m_KeyDownDelegate.Equals(h)))
+                    if (Helper.m_KeyDownDelegate != null && Helper.m_KeyDownDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(nIndex);
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
@@ -918,7 +815,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -935,20 +832,19 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DVideoRenderEvents_SinkHelper Helper = ((_DVideoRenderEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_DblClickDelegate != null) 
-                                && Helper.m_DblClickDelegate.Equals(h)))
+                    if (Helper.m_DblClickDelegate != null && Helper.m_DblClickDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(nIndex);
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
@@ -965,7 +861,7 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -982,20 +878,19 @@ namespace TalreFen
         {
             lock(this)
             {
-                if ((this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers == null)
                 {
                     return;
                 }
                 int nCount = this.m_aEventSinkHelpers.Count;
-                for (int nIndex = 0; (nIndex < nCount); nIndex = (nIndex + 1))
+                for (int nIndex = 0; nIndex < nCount; nIndex++)
                 {
                     _DVideoRenderEvents_SinkHelper Helper = ((_DVideoRenderEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
-                    if (((Helper.m_ClickDelegate != null) 
-                                && Helper.m_ClickDelegate.Equals(h)))
+                    if (Helper.m_ClickDelegate != null && Helper.m_ClickDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(nIndex);
                         this.m_ConnectionPoint.Unadvise(Helper.m_dwCookie);
-                        if ((nCount > 1))
+                        if (nCount > 1)
                         {
                             break;
                         }
