@@ -108,13 +108,10 @@ namespace TalreFen
 				m_OnConnectionEstablishedDelegate();
 		}
 
-		/// <summary>
-		/// The first argument is an int despite its name. It is passed through unchanged.
-		/// </summary>
-		public void OnConnectionCleared(int bstrSrc, TalreFen.VISCallEndReason CallEndReason)
+		public void OnConnectionCleared(int duration, TalreFen.VISCallEndReason CallEndReason)
 		{
 			if (m_OnConnectionClearedDelegate != null)
-				m_OnConnectionClearedDelegate(bstrSrc, CallEndReason);
+				m_OnConnectionClearedDelegate(duration, CallEndReason);
 		}
 
 		public void OnWaitForAnswer()
@@ -146,13 +143,11 @@ namespace TalreFen
 		/// </summary>
 		private void Init()
 		{
-			UCOMIConnectionPoint pCP;
 			// The bytes are the event interface's IID in the Guid(byte[]) layout. They must match
 			// the source interface the native object exposes, or FindConnectionPoint finds no
 			// connection point.
 			Guid iid = new Guid(new byte[] { 0x00, 0x8b, 0xeb, 0xdc, 0x9e, 0x77, 0xc6, 0x46, 0x9f, 0xa0, 0xfb, 0x00, 0xca, 0xf0, 0x20, 0x85 });
-			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
-			m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -692,12 +687,10 @@ namespace TalreFen
 		/// </summary>
 		private void Init()
 		{
-			UCOMIConnectionPoint pCP;
 			// The bytes are the video grabber event interface's IID in the Guid(byte[]) layout.
 			// They must match what the native object exposes.
 			Guid iid = new Guid(new byte[] { 0x71, 0x13, 0x6b, 0x39, 0xe8, 0x38, 0x16, 0x45, 0x8d, 0x61, 0x04, 0x72, 0xd9, 0x60, 0x95, 0x3c });
-			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
-			m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
