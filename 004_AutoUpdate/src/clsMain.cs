@@ -18,7 +18,7 @@ namespace  AutoUpdate
 		[System.STAThread]
 		public static void Main(string[] args)
 		{
-			if(args.Length==0||args.Length<3)
+			if(args.Length<3)
 				return;   
 			RunData.pUriAddress=args[0];
 			RunData.pFileName=args[1];

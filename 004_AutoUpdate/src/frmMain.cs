@@ -179,11 +179,10 @@ namespace AutoUpdate
 		/// </summary>
 		private void GetFileSize(string strlink)
 		{
-			string strUrl=strlink;
 			pDownFileSize=0;
 			try
 			{
-				System.Net.WebRequest myRequest=System.Net.WebRequest.Create(strUrl);
+				System.Net.WebRequest myRequest=System.Net.WebRequest.Create(strlink);
 				myRequest.Method="GET";
 				System.Net.WebResponse myResponse=myRequest.GetResponse();
 				pDownFileSize=(int)(myResponse.ContentLength/1024);
@@ -264,7 +263,7 @@ namespace AutoUpdate
 		/// <summary>
 		/// 解压文件
 		/// </summary>
-		private bool ExpressFile(string fileName)
+		private bool ExtractFile(string fileName)
 		{
 			string strPath=RunData.pDownPath;
 			fileName=RunData.pDownPath+fileName;
@@ -316,7 +315,7 @@ namespace AutoUpdate
 			for(i=0;i<files.Length;i++)
 			{
 				pos=files[i].LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1;
-				shortName=files[i].ToString().Substring(pos);
+				shortName=files[i].Substring(pos);
 				destFile=RunData.pRunPath+"\\"+shortName;
 				if(System.IO.File.Exists(destFile))
 				{
@@ -409,7 +408,7 @@ namespace AutoUpdate
 					return;
 				}
 				System.Windows.Forms.Application.DoEvents();
-				if(!ExpressFile(RunData.pFileName))
+				if(!ExtractFile(RunData.pFileName))
 				{
 					DialogResult=System.Windows.Forms.DialogResult.Cancel;
 					Close();
