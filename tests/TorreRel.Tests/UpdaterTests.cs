@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TorreRel.Tests
 {
-	/// <summary>VIPUpdate (004_AutoUpdate): download, unpack, copy, restart.</summary>
+	/// <summary>VIPUpdate (AutoUpdate): download, unpack, copy, restart.</summary>
 	public class UpdaterTests : IDisposable
 	{
 		readonly StandInServer server = new StandInServer();
