@@ -98,7 +98,7 @@ namespace TorreRel
 		public static frmGameBrowse _frmGameBrowse = null;
 		public static string _imageLink;
         public static string _infoResource;
-		public static string _moblieNo;
+		public static string _mobileNo;
 		public static string _userAmount;
 
 		public static ArrayList _formList = null;
@@ -1024,10 +1024,10 @@ namespace TorreRel
 				return   strArr[3].Trim().ToString();	
 			}
 
-			pMoblieNo=strArr[3];
-			if(pMoblieNo=="")
+			pMobileNo=strArr[3];
+			if(pMobileNo=="")
 			{
-				pMoblieNo = "VIP"+pUserNo;
+				pMobileNo = "VIP"+pUserNo;
 			}
 			return "";
 		}
@@ -2797,10 +2797,10 @@ namespace TorreRel
             set { _infoResource = value; }
             get { return _infoResource; }
         }
-		public static string pMoblieNo
+		public static string pMobileNo
 		{
-			get{return _moblieNo;}
-			set{_moblieNo = value;}
+			get{return _mobileNo;}
+			set{_mobileNo = value;}
 		}
 		public static string pUserAmount
 		{

@@ -41,7 +41,7 @@ namespace TorreRel
 				return;
 
 			//解压文件
-			ExpressFile(pDownFile);
+			ExtractFile(pDownFile);
 			CopyFile(pDownFile);
 
 			if(pIsStopDown==true)
@@ -207,11 +207,11 @@ namespace TorreRel
 		}
 
 		//*******************************
-		//过程名:ExpressFile
+		//过程名:ExtractFile
 		//功能:解压文件
 		//参数;fileName:文件路径和名
 		//*******************************
-		private static bool ExpressFile(string fileName)
+		private static bool ExtractFile(string fileName)
 		{
 			if(pIsStopDown==true)
 				return true;

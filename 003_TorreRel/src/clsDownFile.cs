@@ -53,7 +53,7 @@ namespace TorreRel
 			bFlag=GetSvrFile(fileName);
 			if(bFlag==false)
 				return false;
-			bFlag=ExpressFile(fileName);
+			bFlag=ExtractFile(fileName);
 			if(bFlag==false)
 				return false;
 			if(bisCopy==true)
@@ -138,11 +138,11 @@ namespace TorreRel
 
 		
 		//*******************************
-		//过程名:ExpressFile
+		//过程名:ExtractFile
 		//功能:解压文件
 		//参数;fileName:文件路径和名
 		//*******************************
-		public static bool ExpressFile(string fileName)
+		public static bool ExtractFile(string fileName)
 		{
 			string targetPath=pDownPath;
 

@@ -382,7 +382,7 @@ namespace TorreRel
 			RunData.pUserNo			= pUserNo;
 			RunData.pPassword		= pPassword;
 			// For example, number 12345678 gives "VIP12345678".
-			RunData.pMoblieNo		= "VIP" + pUserNo;
+			RunData.pMobileNo		= "VIP" + pUserNo;
 			RunData.GetPublicLink(true);
 			if(!UserLogin1())
 				return false;

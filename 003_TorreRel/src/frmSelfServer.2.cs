@@ -210,7 +210,7 @@ namespace TorreRel {
         // Group names are matched ignoring case and surrounding spaces, so "sales " and "SALES"
         // pick the same group.
         if (lvwSMSGroup.Items[i].Text.Trim().ToUpper() == tSendNo) {
-          int tContentLimit = 70 - RunData.pMoblieNo.Length;
+          int tContentLimit = 70 - RunData.pMobileNo.Length;
           if (txtContent.Text.Trim().Length == 0 || txtContent.Text.Trim().Length > tContentLimit) {
             RunData.ShowMsg(InfoLang.GetResData("frmSelfServer.Show50.Text") + tContentLimit.ToString());
             return true;
@@ -220,7 +220,7 @@ namespace TorreRel {
           Application.DoEvents();
           // The account's own mobile number is prefixed to every message, so it counts against the
           // length limit.
-          string tResult = RunData.SendBatchSMS(tSendNo, RunData.pMoblieNo + txtContent.Text.Trim());
+          string tResult = RunData.SendBatchSMS(tSendNo, RunData.pMobileNo + txtContent.Text.Trim());
           wfrm.Close();
           string[] tResults = tResult.Split('|');
           if (tResults[0] == "200") {
@@ -252,7 +252,7 @@ namespace TorreRel {
       string tSendContent = txtContent.Text.Trim();
       // Messages are capped at 70 characters including the mobile number prefix: an 11-character
       // prefix leaves 59 for the typed text.
-      int tContentLimit = 70 - RunData.pMoblieNo.Length;
+      int tContentLimit = 70 - RunData.pMobileNo.Length;
       if (tSendNo == "") {
         RunData.ShowMsg("请输入目标VIP号码.");
         return;
@@ -278,7 +278,7 @@ namespace TorreRel {
       frmWait wfrm = new frmWait(InfoLang.GetResData("frmSelfServer.Show51.Text"));
       wfrm.Show();
       Application.DoEvents();
-      string tResult = RunData.SendSMSMsg(tSendNo, RunData.pMoblieNo + tSendContent);
+      string tResult = RunData.SendSMSMsg(tSendNo, RunData.pMobileNo + tSendContent);
       wfrm.Close();
       string[] tResults = tResult.Split('|');
       if (tResults[0] == "200") {
@@ -791,8 +791,8 @@ namespace TorreRel {
     private void txtContent_TextChanged(object sender, System.EventArgs e) {
       // The same 70-character budget as SendSingSMS, less the prefix and what is typed so far:
       // prefix 11 and 20 typed shows 39 left, and it goes negative once over.
-      int tContentLimit = 70 - RunData.pMoblieNo.Length - txtContent.Text.Trim().Length;
-      labSMSPrompt.Text = InfoLang.GetResData("frmSelfServer.Show6.Text") + RunData.pMoblieNo + "," + InfoLang.GetResData("frmSelfServer.Show7.Text") + tContentLimit + ".";
+      int tContentLimit = 70 - RunData.pMobileNo.Length - txtContent.Text.Trim().Length;
+      labSMSPrompt.Text = InfoLang.GetResData("frmSelfServer.Show6.Text") + RunData.pMobileNo + "," + InfoLang.GetResData("frmSelfServer.Show7.Text") + tContentLimit + ".";
     }
 
     private void lvwSMSGroupUser_DoubleClick(object sender, System.EventArgs e) {

@@ -407,10 +407,10 @@ namespace TorreRel
 		{
 			// A text message is limited to 70 characters, and the sender's mobile number is
 			// counted in it. For example, an 11-digit number leaves 59 characters.
-			int nStrLen=70-RunData.pMoblieNo.Length;
+			int nStrLen=70-RunData.pMobileNo.Length;
 			txtContent.MaxLength=nStrLen;
 			SetButtonState(ServerItem.SMS);
-			labSMSPrompt.Text=InfoLang.GetResData("frmSelfServer.Show6.Text") + RunData.pMoblieNo + "," + InfoLang.GetResData("frmSelfServer.Show7.Text") + nStrLen.ToString() + ".";
+			labSMSPrompt.Text=InfoLang.GetResData("frmSelfServer.Show6.Text") + RunData.pMobileNo + "," + InfoLang.GetResData("frmSelfServer.Show7.Text") + nStrLen.ToString() + ".";
 			// Groups load only once. After that, only the prompt and the length limit are
 			// refreshed.
 			if (lvwSMSGroup.Items.Count != 0)

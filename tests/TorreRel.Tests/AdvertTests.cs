@@ -142,13 +142,13 @@ namespace TorreRel.Tests
 			}
 			server.UseAsProxy();
 
-			var advertExtract = typeof(clsDownAdvert).GetMethod("ExpressFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+			var advertExtract = typeof(clsDownAdvert).GetMethod("ExtractFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
 			File.WriteAllText(rar, "not a program");
 			Assert.False((bool)advertExtract.Invoke(null, new object[] { "mainad.rar" }));
-			Assert.False(clsDownFile.ExpressFile("vipupdate.rar"));
+			Assert.False(clsDownFile.ExtractFile("vipupdate.rar"));
 			File.WriteAllText(rar, "#!/bin/sh\nexit 2\n");
 			System.Diagnostics.Process.Start("chmod", "+x \"" + rar + "\"").WaitForExit();
-			Assert.False(clsDownFile.ExpressFile("vipupdate.rar"));
+			Assert.False(clsDownFile.ExtractFile("vipupdate.rar"));
 		}
 	}
 }

@@ -184,7 +184,7 @@ namespace TorreRel.Tests
 			Directory.CreateDirectory(Path.Combine(RunData.pRunPath, "Resources"));
 			RunData.pUserNo = number;
 			RunData.pPassword = password;
-			RunData.pMoblieNo = "VIP" + number;
+			RunData.pMobileNo = "VIP" + number;
 			RunData.GetPublicLink(true);
 			RunData.GetSvrVOIP();
 			RunData.GetServerDate();

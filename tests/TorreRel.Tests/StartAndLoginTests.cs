@@ -115,7 +115,7 @@ namespace TorreRel.Tests
 			Assert.Equal(new[] { "提示: 请输入VIP号码.", "提示: VIP号码请输入数字.", "提示: 不是一个有效的VIP号码.", "提示: 请输入密码.", "提示: VIP号码或密码错误." }, boxes);
 			Assert.Equal(DialogResult.OK, result);
 			Assert.Equal("91009123", RunData.pUserNo);
-			Assert.Equal("13800138000", RunData.pMoblieNo);
+			Assert.Equal("13800138000", RunData.pMobileNo);
 			Assert.Equal("gk2.voiceapp.example", RunData.pSvrVoIP);
 			Assert.False(File.Exists(Path.Combine(runPath, "Resources", "UserData.resources")));
 
