@@ -672,9 +672,9 @@ namespace TorreRel
 			strLink = strData;
 				
 			strLink = strLink.Replace("@user",pUserNo);
-			return GetEncrypttLink(strLink);
+			return GetEncryptLink(strLink);
 		}
-		public static string GetEncrypttLink(string strLink)
+		public static string GetEncryptLink(string strLink)
 		{
 			if(pPassword!=null && pPassword!="")
 			{
@@ -2235,7 +2235,7 @@ namespace TorreRel
 			return url;
 		}
 
-        public static string GetPaymenuLink99Bill(string payAmount)
+        public static string GetPaymentLink99Bill(string payAmount)
         {
             string keyStr = "Payment.Link.99bill";
             string url = GetRunData(keyStr);

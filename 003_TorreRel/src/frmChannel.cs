@@ -740,7 +740,7 @@ namespace TorreRel
             this.InitRes();
             this.label4.Text = "";
             // The form opens on the channel-list tab, which loads the tree straight away.
-            this.CallFun1();
+            this.ShowChannelList();
             this.GetServerAdvertInfo();
         }
         private void InitRes()
@@ -1128,7 +1128,7 @@ namespace TorreRel
                 TorreRel.InfoAdvert.OpenLink(this.picAD, 1);
             }
         }
-        #region fun1
+        #region 频道列表
 
         private void pnlList_MouseDown(object sender, MouseEventArgs e)
         {
@@ -1136,9 +1136,9 @@ namespace TorreRel
             {
                 return;
             }
-            this.CallFun1();
+            this.ShowChannelList();
         }
-        private void CallFun1()
+        private void ShowChannelList()
         {
             this.InitMainButton(this.pnlList, "BMyButton3");
             Application.DoEvents();

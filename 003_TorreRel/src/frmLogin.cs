@@ -335,7 +335,7 @@ namespace TorreRel
 			{
 				chkAutoLogin.Checked = Boolean.Parse(myTemp);
 			}
-			// Copied out so UserLogin1 can tell an automatic attempt from a manual one.
+			// Copied out so CheckUserLogin can tell an automatic attempt from a manual one.
 			RunData.pAutoLogin	= chkAutoLogin.Checked;
 		}
 
@@ -384,7 +384,7 @@ namespace TorreRel
 			// For example, number 12345678 gives "VIP12345678".
 			RunData.pMobileNo		= "VIP" + pUserNo;
 			RunData.GetPublicLink(true);
-			if(!UserLogin1())
+			if(!CheckUserLogin())
 				return false;
 			
 			RunData.pRecordState	= chkRecord.Checked;
@@ -395,7 +395,7 @@ namespace TorreRel
 			return true;
 		}
 
-		private bool UserLogin1()
+		private bool CheckUserLogin()
 		{
 			RunData.pUserNo		= pUserNo;
 			RunData.pPassword	= pPassword;

@@ -197,7 +197,7 @@ namespace TorreRel {
       if (SendBatchSMS() == true) {
         return;
       }
-      SendSingSMS();
+      SendSingleSMS();
     }
 
     /// <summary>
@@ -247,7 +247,7 @@ namespace TorreRel {
 
     }
 
-    private void SendSingSMS() {
+    private void SendSingleSMS() {
       string tSendNo = txtSendNo.Text.Trim();
       string tSendContent = txtContent.Text.Trim();
       // Messages are capped at 70 characters including the mobile number prefix: an 11-character
@@ -789,7 +789,7 @@ namespace TorreRel {
     }
 
     private void txtContent_TextChanged(object sender, System.EventArgs e) {
-      // The same 70-character budget as SendSingSMS, less the prefix and what is typed so far:
+      // The same 70-character budget as SendSingleSMS, less the prefix and what is typed so far:
       // prefix 11 and 20 typed shows 39 left, and it goes negative once over.
       int tContentLimit = 70 - RunData.pMobileNo.Length - txtContent.Text.Trim().Length;
       labSMSPrompt.Text = InfoLang.GetResData("frmSelfServer.Show6.Text") + RunData.pMobileNo + "," + InfoLang.GetResData("frmSelfServer.Show7.Text") + tContentLimit + ".";

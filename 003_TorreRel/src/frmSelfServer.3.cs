@@ -277,7 +277,7 @@ namespace TorreRel
 
 			string Amount = frmReg.pAmount;
 
-			string url = RunData.GetPaymenuLink99Bill(Amount);
+			string url = RunData.GetPaymentLink99Bill(Amount);
 			System.Diagnostics.Process.Start("xdg-open", url);
 		}
 

@@ -67,21 +67,21 @@ namespace TorreRel.Tests
 
 			// The code 2 goes last when the insert position is the password's last index.
 			Assert.Equal("http://h/svc.asp?x=1&wz_OperateMethod=3&wz_UserNo=91009123&wz_Password=2abc1234531&wz_add=10782",
-				RunData.GetEncrypttLink("&wz_OperateMethod=3&wz_UserNo=91009123&wz_Password=@password"));
+				RunData.GetEncryptLink("&wz_OperateMethod=3&wz_UserNo=91009123&wz_Password=@password"));
 			Assert.Equal(7, RunData.pInsertPos);
 
 			// Text before the method number is not part of it.
 			Assert.Equal("http://h/svc.asp?x=1&wz_Ver=1&wz_OperateMethod=3&wz_Password=2abc1234531&wz_add=10782",
-				RunData.GetEncrypttLink("&wz_Ver=1&wz_OperateMethod=3&wz_Password=@password"));
+				RunData.GetEncryptLink("&wz_Ver=1&wz_OperateMethod=3&wz_Password=@password"));
 
 			RunData.pUserNo = "91009124";
 			RunData.pPassword = "abc123456";
 			Assert.Equal("http://h/svc.asp?x=1&wz_OperateMethod=3&wz_Password=8ab9c1234567&wz_add=19578",
-				RunData.GetEncrypttLink("&wz_OperateMethod=3&wz_Password=@password"));
+				RunData.GetEncryptLink("&wz_OperateMethod=3&wz_Password=@password"));
 
 			// Before login no code is added.
 			RunData.pPassword = null;
-			Assert.Equal("http://h/svc.asp?x=1redvipch3.ini", RunData.GetEncrypttLink("redvipch3.ini"));
+			Assert.Equal("http://h/svc.asp?x=1redvipch3.ini", RunData.GetEncryptLink("redvipch3.ini"));
 		}
 	}
 }
