@@ -474,8 +474,7 @@ namespace TorreRel
             int space = 125;
             Byte[] encryptedBytes = new Byte[49];
 
-            char ch;
-            ch = char.Parse(encrypttxt.Substring(0, 1));
+            char ch = char.Parse(encrypttxt.Substring(0, 1));
             ch = (char)(ch + space);
             encryptedBytes[0] = (byte)ch;
 
@@ -1021,7 +1020,7 @@ namespace TorreRel
 			}
 			if(strArr[0].Trim()!="200")
 			{
-				return   strArr[3].Trim().ToString();	
+				return   strArr[3].Trim();	
 			}
 
 			pMobileNo=strArr[3];
@@ -1216,10 +1215,10 @@ namespace TorreRel
 				return false;
 			for(int i=0;i<svrNoSects.Length;i++)
 			{
-				if(svrNoSects[i].ToString().Trim()=="")
+				if(svrNoSects[i].Trim()=="")
 					continue;
 
-				if(pUserNo.IndexOf(svrNoSects[i].ToString())!=-1)
+				if(pUserNo.IndexOf(svrNoSects[i])!=-1)
 					return true;
 			}
 
@@ -2326,7 +2325,7 @@ namespace TorreRel
 				return ;
 			}
 									  
-			PlaySound((string)strFileName,IntPtr.Zero,0);  
+			PlaySound(strFileName,IntPtr.Zero,0);  
 		}
 		/// <summary>
 		/// 播放等待音.
@@ -2340,7 +2339,7 @@ namespace TorreRel
 				return ;
 			}
 									  
-			PlaySound((string)strFileName,IntPtr.Zero,0);  
+			PlaySound(strFileName,IntPtr.Zero,0);  
 		}
 
 		public static void StopPlaySound()
@@ -2380,7 +2379,7 @@ namespace TorreRel
 			{
 				return ;
 			}
-			PlaySound((string)strFileName,IntPtr.Zero,0);  
+			PlaySound(strFileName,IntPtr.Zero,0);  
 		}
 		/// <summary>
 		/// 读取图片

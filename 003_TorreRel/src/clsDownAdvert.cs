@@ -265,7 +265,7 @@ namespace TorreRel
 			for(int i=0;i>=0 && i<arrFile.Length;i++)
 			{
 				int intPos=arrFile[i].LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1;
-				string strFileName=arrFile[i].ToString().Substring(intPos);
+				string strFileName=arrFile[i].Substring(intPos);
 				
 				string copiedFilePath=localFilePath+Path.DirectorySeparatorChar+strFileName;
 

@@ -205,7 +205,7 @@ namespace TorreRel
 			for(int i=0;i<arrFile.Length;i++)
 			{
 				int intPos=arrFile[i].LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1;
-				string strFileName=arrFile[i].ToString().Substring(intPos);
+				string strFileName=arrFile[i].Substring(intPos);
 				string copedFilePath=localFilePath+"\\"+strFileName;
 				//检查文件是否存在
 				if(System.IO.File.Exists(copedFilePath))

@@ -1162,18 +1162,15 @@ namespace TorreRel
             {
                 return;
             }
-            NodeInfo nodeInfo;
-            nodeInfo = new NodeInfo();
-            TreeNode treeNode;
-            treeNode = tvwChannel.Nodes.Add(InfoLang.GetResData("frmChannel.Text"));
+            NodeInfo nodeInfo = new NodeInfo();
+            TreeNode treeNode = tvwChannel.Nodes.Add(InfoLang.GetResData("frmChannel.Text"));
             nodeInfo.ChannelID = "0000";
             // levelID -1 marks the root; 0 is a channel, 1 a column and 2 a service.
             nodeInfo.levelID = -1;
             treeNode.Tag = nodeInfo;
 
-            frmWait frmWait;
             //00007	系统正在工作,请稍等!
-            frmWait = new frmWait(InfoLang.GetResData("frmMain.Wait1"));
+            frmWait frmWait = new frmWait(InfoLang.GetResData("frmMain.Wait1"));
             frmWait.Show();
             Application.DoEvents();
 
@@ -1195,16 +1192,11 @@ namespace TorreRel
             else
             {
                 string[] onExtenInfos, channelInfos;
-                string strLastAccountId;
-                strLastAccountId = RunData.pPerChannelData;
                 // Local lines are split on '\n' only, so a CRLF file leaves '\r' on each last
                 // field. The Trim() in the comparisons below removes it.
-                onExtenInfos = strLastAccountId.Split('\n');
+                onExtenInfos = RunData.pPerChannelData.Split('\n');
 
-                string strAccountId1;
-                strAccountId1 = perData;
-                strAccountId1 = strAccountId1.Replace("\n", "");
-                channelInfos = strAccountId1.Split('\r');
+                channelInfos = perData.Replace("\n", "").Split('\r');
 
                 // Record 0 is never read; rows start at index 1. Line feeds are removed and the
                 // text is split on carriage returns, so "H\r\nA|x|m\r\n" becomes ["H", "A|x|m",
@@ -1215,10 +1207,9 @@ namespace TorreRel
                     {
                         continue;
                     }
-                    string[] spstr;
                     // Each row must have at least three '|' fields (id, name, memo), or indexing
                     // below throws.
-                    spstr = channelInfos[i].Split('|');
+                    string[] spstr = channelInfos[i].Split('|');
 
                     nodeInfo = new NodeInfo();
                     nodeInfo.levelID = 0;
@@ -1248,8 +1239,7 @@ namespace TorreRel
                             {
                                 continue;
                             }
-                            string[] infogroup;
-                            infogroup = onExtenInfos[j].Split('|');
+                            string[] infogroup = onExtenInfos[j].Split('|');
                             // The match ignores case and surrounding spaces. The break adds one
                             // node per server row even when several local lines match.
                             if (infogroup[0].Trim().ToUpper() == spstr[0].Trim().ToUpper())
@@ -1287,9 +1277,8 @@ namespace TorreRel
 
         private void LoadFirstChildData(TreeNode parentNode, string channelID)
         {
-            frmWait frmWait;
             //00007	系统正在工作,请稍等!
-            frmWait = new frmWait(InfoLang.GetResData("frmChannelInfo.Wait1"));
+            frmWait frmWait = new frmWait(InfoLang.GetResData("frmChannelInfo.Wait1"));
             frmWait.Show();
             Application.DoEvents();
             String perData = RunData.GetFirstChildChannelData(channelID);
@@ -1307,14 +1296,9 @@ namespace TorreRel
             else
             {
                 string[] onExtenInfos, channelInfos;
-                string strLastAccountId;
-                strLastAccountId = RunData.pPerChannelData;
-                onExtenInfos = strLastAccountId.Split('\n');
+                onExtenInfos = RunData.pPerChannelData.Split('\n');
 
-                string strAccountId1;
-                strAccountId1 = perData;
-                strAccountId1 = strAccountId1.Replace("\n", "");
-                channelInfos = strAccountId1.Split('\r');
+                channelInfos = perData.Replace("\n", "").Split('\r');
 
                 for (int i = 1; i < channelInfos.Length; i++)
                 {
@@ -1322,11 +1306,9 @@ namespace TorreRel
                     {
                         continue;
                     }
-                    string[] spstr;
-                    spstr = channelInfos[i].Split('|');
+                    string[] spstr = channelInfos[i].Split('|');
 
-                    NodeInfo nodeInfo;
-                    nodeInfo = new NodeInfo();
+                    NodeInfo nodeInfo = new NodeInfo();
                     nodeInfo.levelID = 1;
                     nodeInfo.ChannelID = spstr[0];
                     nodeInfo.ChannelColumnName = spstr[2];
@@ -1350,8 +1332,7 @@ namespace TorreRel
                             {
                                 continue;
                             }
-                            string[] infogroup;
-                            infogroup = onExtenInfos[j].Split('|');
+                            string[] infogroup = onExtenInfos[j].Split('|');
                             // Column rows are filtered on field 1 of each local line against the
                             // column id. A local line with fewer than two fields throws here.
                             if (infogroup[1].Trim().ToUpper() == spstr[1].Trim().ToUpper())
@@ -1370,9 +1351,8 @@ namespace TorreRel
         }
         private void LoadSecondChildData(TreeNode parentNode, string channelID, string channelColumnID, bool bIsChild)
         {
-            frmWait frmWait;
             //00007	系统正在工作,请稍等!
-            frmWait = new frmWait(InfoLang.GetResData("frmChannelInfo.Wait1"));
+            frmWait frmWait = new frmWait(InfoLang.GetResData("frmChannelInfo.Wait1"));
             frmWait.Show();
             Application.DoEvents();
             String perData = RunData.GetSecondChildChannelData(channelID, channelColumnID);
@@ -1388,14 +1368,9 @@ namespace TorreRel
             else
             {
                 string[] onExtenInfos, channelInfos;
-                string strLastAccountId;
-                strLastAccountId = RunData.pPerChannelData;
-                onExtenInfos = strLastAccountId.Split('\n');
+                onExtenInfos = RunData.pPerChannelData.Split('\n');
 
-                string strAccountId1;
-                strAccountId1 = perData;
-                strAccountId1 = strAccountId1.Replace("\n", "");
-                channelInfos = strAccountId1.Split('\r');
+                channelInfos = perData.Replace("\n", "").Split('\r');
 
                 for (int i = 1; i < channelInfos.Length; i++)
                 {
@@ -1403,13 +1378,11 @@ namespace TorreRel
                     {
                         continue;
                     }
-                    string[] spstr;
                     // Service rows need eight '|' fields: channel id, column id, network number,
                     // caption, presider, base fee, memo and photo link.
-                    spstr = channelInfos[i].Split('|');
+                    string[] spstr = channelInfos[i].Split('|');
 
-                    NodeInfo nodeInfo;
-                    nodeInfo = new NodeInfo();
+                    NodeInfo nodeInfo = new NodeInfo();
                     nodeInfo.levelID = 2;
                     nodeInfo.ChannelID = spstr[0];
                     nodeInfo.ChannelColumnID = spstr[1];
@@ -1439,8 +1412,7 @@ namespace TorreRel
                             {
                                 continue;
                             }
-                            string[] infogroup;
-                            infogroup = onExtenInfos[j].Split('|');
+                            string[] infogroup = onExtenInfos[j].Split('|');
                             // Service rows are filtered on field 2 of each local line against the
                             // network number. Local lines therefore need at least three fields
                             // once a filter is present.
@@ -1461,8 +1433,7 @@ namespace TorreRel
 
         private void tvwChannel_BeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
-            TreeNode treeNode;
-            treeNode = e.Node;
+            TreeNode treeNode = e.Node;
 
             NodeInfo nodeInfo;
             // Every expandable node carries a NodeInfo. Nodes whose Tag is a string have no
@@ -1504,14 +1475,12 @@ namespace TorreRel
                 return;
             }
             string levelInfo = "";
-            TreeNode treeNode;
-            treeNode = tvwChannel.SelectedNode;
+            TreeNode treeNode = tvwChannel.SelectedNode;
             if (!(treeNode.Tag is NodeInfo))
             {
                 return;
             }
-            NodeInfo nodeInfo;
-            nodeInfo = (NodeInfo)treeNode.Tag;
+            NodeInfo nodeInfo = (NodeInfo)treeNode.Tag;
             if (nodeInfo.levelID == -1)
             {
                 levelInfo = "";
@@ -1596,9 +1565,8 @@ namespace TorreRel
             // query window.
             if (RunData.pAllChannelData == null)
             {
-                frmWait frmWait;
                 //00007	系统正在工作,请稍等!
-                frmWait = new frmWait(InfoLang.GetResData("frmMain.Wait1"));
+                frmWait frmWait = new frmWait(InfoLang.GetResData("frmMain.Wait1"));
                 frmWait.Show();
                 Application.DoEvents();
 
@@ -1627,9 +1595,8 @@ namespace TorreRel
         {
             if (RunData.pAllChannelData == null)
             {
-                frmWait frmWait;
                 //00007	系统正在工作,请稍等!
-                frmWait = new frmWait(InfoLang.GetResData("frmMain.Wait1"));
+                frmWait frmWait = new frmWait(InfoLang.GetResData("frmMain.Wait1"));
                 frmWait.Show();
                 Application.DoEvents();
 
