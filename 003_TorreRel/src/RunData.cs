@@ -429,15 +429,12 @@ namespace TorreRel
             if (pwd == "") return pwd;
 
             Encoding ascii = Encoding.GetEncoding(28591);
-            Byte[] encodedBytes = new Byte[49];
-            encodedBytes = ascii.GetBytes(pwd);
+            Byte[] encodedBytes = ascii.GetBytes(pwd);
 
-            string decodedString = String.Empty;
+            string decodedString = "";
 
             int dec = 0;
-            int space = 0;
-            decodedString = "";
-            space = 125;
+            int space = 125;
             //判断是否有加密
 
             if (encodedBytes[0] < space)
@@ -630,12 +627,12 @@ namespace TorreRel
 			string strMinute = minutes.ToString();
 				if(strMinute.Length==1)
 				{
-					strMinute = "0"+strMinute.ToString();
+					strMinute = "0"+strMinute;
 				}
 			string strSecond = seconds.ToString();
 			if(strSecond.Length==1)
 			{
-				strSecond="0"+strSecond.ToString();
+				strSecond="0"+strSecond;
 			}
 			return topHours.ToString()+":"+strMinute+":"+strSecond;
 
@@ -746,23 +743,23 @@ namespace TorreRel
 			pEncryptCode3 = "";
 			pEncryptCode4="";
 
-			string strstr = "&wz_OperateMethod=";
-			string strBegPos="";
-			int begPos = strLink.IndexOf(strstr);
+			string strKey = "&wz_OperateMethod=";
+			string strMethod="";
+			int begPos = strLink.IndexOf(strKey);
 			if(begPos== -1)
 				return;
 			
-			int endPos = strLink.IndexOf("&",begPos+strstr.Length);
+			int endPos = strLink.IndexOf("&",begPos+strKey.Length);
 			if(endPos == -1)
 			{
-				strBegPos = strLink.Substring(begPos+strstr.Length);
+				strMethod = strLink.Substring(begPos+strKey.Length);
 			}
 			else
 			{
 				strLink = strLink.Substring(0,endPos);
-				strBegPos = strLink.Substring(begPos+strstr.Length);
+				strMethod = strLink.Substring(begPos+strKey.Length);
 			}
-			int operateMethod = int.Parse(strBegPos);
+			int operateMethod = int.Parse(strMethod);
 			int lastDigit = int.Parse(pUserNo.Substring(pUserNo.Length-1));
 			int secondDigit = int.Parse(pUserNo.Substring(pUserNo.Length-2,1));
 			int userOffset = Math.Abs(int.Parse(pUserNo)-91009100);
@@ -776,7 +773,7 @@ namespace TorreRel
 			int lastNum = int.Parse(strRes.Substring(strRes.Length-1));
 			int multiValue = firstNum*lastNum;
 			int addValue = firstNum+lastNum;
-			int diffValue = Math.Abs(Math.Abs(firstNum-lastNum));
+			int diffValue = Math.Abs(firstNum-lastNum);
 			pInsertPos = Math.Abs(diffValue-pPassword.Length);
 			pEncryptCode1 = multiValue.ToString();
 			pEncryptCode2= addValue.ToString();
