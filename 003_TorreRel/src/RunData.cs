@@ -937,20 +937,20 @@ namespace TorreRel
 			sb.Append("\r\n");   
 			string strPostData = sb.ToString();   
 			byte[] postHeaderBytes = Encoding.UTF8.GetBytes(strPostData);   
-			byte[] boundaayBytes = Encoding.ASCII.GetBytes("\r\n--" + strBoundary + "\r\n");
+			byte[] boundaryBytes = Encoding.ASCII.GetBytes("\r\n--" + strBoundary + "\r\n");
 			using FileStream fileStream = new FileStream(userfile, FileMode.Open, FileAccess.Read);
-			long length = postHeaderBytes.Length + fileStream.Length + boundaayBytes.Length;
+			long length = postHeaderBytes.Length + fileStream.Length + boundaryBytes.Length;
 			webrequest.ContentLength = length;
 			using Stream requestStream = webrequest.GetRequestStream();
 			// 发送文件
 			requestStream.Write(postHeaderBytes, 0, postHeaderBytes.Length);   
-			byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
+			byte[] buffer = new Byte[Math.Min(4096, (int)fileStream.Length)];
 			int bytesRead = 0;
 			while((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) != 0)
 			{ 
 				requestStream.Write(buffer, 0, bytesRead);
 			}
-			requestStream.Write(boundaayBytes, 0, boundaayBytes.Length);   
+			requestStream.Write(boundaryBytes, 0, boundaryBytes.Length);   
 			using WebResponse customWebResponse = webrequest.GetResponse();
 			Stream customResponseStream = customWebResponse.GetResponseStream();   
 			StreamReader customReader =new StreamReader(customResponseStream);
