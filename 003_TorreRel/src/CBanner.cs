@@ -17,15 +17,13 @@ namespace TorreRel
 		
 		public static void ShowMainBanner(AxWebBrowser WebBanner)
 		{
-			string bannerLink="";
-			bannerLink=RunData.pRunPath+"\\Images\\adl.gif";
+			string bannerLink=RunData.pRunPath+"\\Images\\adl.gif";
             ShowBanner(WebBanner, bannerLink);
 		}
 
         public static void ShowSmallBanner(AxWebBrowser WebBanner)
 		{
-			string bannerLink="";			
-            bannerLink = RunData.pRunPath + "\\Images\\ads.gif";
+			string bannerLink=RunData.pRunPath + "\\Images\\ads.gif";
             ShowBanner(WebBanner, bannerLink); //use image
 		}
 
