@@ -269,13 +269,13 @@ namespace TorreRel
 
 		private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			using frmAmount frmReg = new frmAmount();
-			if(frmReg.ShowDialog() != DialogResult.OK)
+			using frmAmount frmPay = new frmAmount();
+			if(frmPay.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
 
-			string Amount = frmReg.pAmount;
+			string Amount = frmPay.pAmount;
 
 			string url = RunData.GetPaymentLink99Bill(Amount);
 			System.Diagnostics.Process.Start("xdg-open", url);
